@@ -1,8 +1,9 @@
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Scanner
+namespace ns0
 {
 	internal sealed partial class Form0 : Form
 	{
@@ -76,6 +77,41 @@ namespace Scanner
 			}
 		}
 
+		/// <summary>
+		/// Sends one request and, on a valid reply, shows the reply on targetLabel as hex and hands
+		/// it to the decoder of the request's parameter byte. The reply to 0x17 has no decoder.
+		/// </summary>
+		private void method_25(byte[] request, byte[] response, Label targetLabel)
+		{
+			uint length = 0u;
+			if (!this.method_15(request, request.Length, ref response, ref length, 0))
+			{
+				return;
+			}
+			this.method_22(targetLabel, BitConverter.ToString(response, 0, (int)length).Replace(this.getString_0(107397030), this.getString_0(107397031)));
+			switch (request[3])
+			{
+			case 0x20:
+				this.method_26(response);
+				break;
+			case 0x10:
+				this.method_28(response);
+				break;
+			case 0x11:
+				this.method_29(response);
+				break;
+			case 0x13:
+				this.method_30(response);
+				break;
+			case 0x16:
+				this.method_31(response);
+				break;
+			case 0xD1:
+				this.method_32(response);
+				break;
+			}
+		}
+
 		private void method_26(byte[] data)
 		{
 			// Any byte beyond the end of a short reply reads as 0 throughout this method, so a
@@ -83,113 +119,113 @@ namespace Scanner
 			byte mode = (data.Length > 4) ? data[4] : (byte)0;
 			if (mode == 2)
 			{
-				this.method_22(this.label_248, Form0.getString_0(107388776));
+				this.method_22(this.label_248, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_248, Form0.getString_0(107388803));
+				this.method_22(this.label_248, this.getString_0(107388803));
 			}
 			if (mode == 1)
 			{
-				this.method_22(this.label_181, Form0.getString_0(107388776));
-				this.method_22(this.label_132, Form0.getString_0(107388776));
-				this.method_22(this.label_92, Form0.getString_0(107388776));
-				this.method_22(this.label_52, Form0.getString_0(107388776));
+				this.method_22(this.label_181, this.getString_0(107388776));
+				this.method_22(this.label_132, this.getString_0(107388776));
+				this.method_22(this.label_92, this.getString_0(107388776));
+				this.method_22(this.label_52, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_181, Form0.getString_0(107388803));
-				this.method_22(this.label_132, Form0.getString_0(107388803));
-				this.method_22(this.label_92, Form0.getString_0(107388803));
-				this.method_22(this.label_52, Form0.getString_0(107388803));
+				this.method_22(this.label_181, this.getString_0(107388803));
+				this.method_22(this.label_132, this.getString_0(107388803));
+				this.method_22(this.label_92, this.getString_0(107388803));
+				this.method_22(this.label_52, this.getString_0(107388803));
 			}
 			byte state = (data.Length > 5) ? data[5] : (byte)0;
 			// A missing byte 5 reads as 0, so it takes the "0" text and not the third text used
 			// for other values.
 			if (state == 1)
 			{
-				this.method_22(this.label_138, Form0.getString_0(107388798));
-				this.method_22(this.label_95, Form0.getString_0(107388798));
-				this.method_22(this.label_58, Form0.getString_0(107388798));
+				this.method_22(this.label_138, this.getString_0(107388798));
+				this.method_22(this.label_95, this.getString_0(107388798));
+				this.method_22(this.label_58, this.getString_0(107388798));
 			}
 			else if (state == 0)
 			{
-				this.method_22(this.label_138, Form0.getString_0(107388757));
-				this.method_22(this.label_95, Form0.getString_0(107388757));
-				this.method_22(this.label_58, Form0.getString_0(107388757));
+				this.method_22(this.label_138, this.getString_0(107388757));
+				this.method_22(this.label_95, this.getString_0(107388757));
+				this.method_22(this.label_58, this.getString_0(107388757));
 			}
 			else
 			{
-				this.method_22(this.label_138, Form0.getString_0(107397031));
-				this.method_22(this.label_95, Form0.getString_0(107397031));
-				this.method_22(this.label_58, Form0.getString_0(107397031));
+				this.method_22(this.label_138, this.getString_0(107397031));
+				this.method_22(this.label_95, this.getString_0(107397031));
+				this.method_22(this.label_58, this.getString_0(107397031));
 			}
 			byte switchState = (data.Length > 15) ? data[15] : (byte)0;
 			if (switchState == 1)
 			{
-				this.method_22(this.label_184, Form0.getString_0(107388776));
-				this.method_22(this.label_135, Form0.getString_0(107388776));
-				this.method_22(this.label_55, Form0.getString_0(107388776));
+				this.method_22(this.label_184, this.getString_0(107388776));
+				this.method_22(this.label_135, this.getString_0(107388776));
+				this.method_22(this.label_55, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_184, Form0.getString_0(107388803));
-				this.method_22(this.label_135, Form0.getString_0(107388803));
-				this.method_22(this.label_55, Form0.getString_0(107388803));
+				this.method_22(this.label_184, this.getString_0(107388803));
+				this.method_22(this.label_135, this.getString_0(107388803));
+				this.method_22(this.label_55, this.getString_0(107388803));
 			}
 			// This reads the same byte 4 as mode, so label_254 always shows the same text as
 			// label_248.
 			byte secondMode = (data.Length > 4) ? data[4] : (byte)0;
 			if (secondMode == 2)
 			{
-				this.method_22(this.label_254, Form0.getString_0(107388776));
+				this.method_22(this.label_254, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_254, Form0.getString_0(107388803));
+				this.method_22(this.label_254, this.getString_0(107388803));
 			}
 			byte flags = (data.Length > 13) ? data[13] : (byte)0;
 			// Values 1 and 5 give the same text, and 0 and 4 give the other. Any other value, such
 			// as 2, gets the third text.
 			if (flags == 1)
 			{
-				this.method_22(this.label_236, Form0.getString_0(107388776));
-				this.method_22(this.label_187, Form0.getString_0(107388776));
-				this.method_22(this.label_126, Form0.getString_0(107388776));
-				this.method_22(this.label_89, Form0.getString_0(107388776));
-				this.method_22(this.label_86, Form0.getString_0(107388776));
+				this.method_22(this.label_236, this.getString_0(107388776));
+				this.method_22(this.label_187, this.getString_0(107388776));
+				this.method_22(this.label_126, this.getString_0(107388776));
+				this.method_22(this.label_89, this.getString_0(107388776));
+				this.method_22(this.label_86, this.getString_0(107388776));
 			}
 			else if (flags == 0)
 			{
-				this.method_22(this.label_236, Form0.getString_0(107388803));
-				this.method_22(this.label_187, Form0.getString_0(107388803));
-				this.method_22(this.label_126, Form0.getString_0(107388803));
-				this.method_22(this.label_89, Form0.getString_0(107388803));
-				this.method_22(this.label_86, Form0.getString_0(107388803));
+				this.method_22(this.label_236, this.getString_0(107388803));
+				this.method_22(this.label_187, this.getString_0(107388803));
+				this.method_22(this.label_126, this.getString_0(107388803));
+				this.method_22(this.label_89, this.getString_0(107388803));
+				this.method_22(this.label_86, this.getString_0(107388803));
 			}
 			else if (flags == 4)
 			{
-				this.method_22(this.label_236, Form0.getString_0(107388803));
-				this.method_22(this.label_187, Form0.getString_0(107388803));
-				this.method_22(this.label_126, Form0.getString_0(107388803));
-				this.method_22(this.label_89, Form0.getString_0(107388803));
-				this.method_22(this.label_86, Form0.getString_0(107388803));
+				this.method_22(this.label_236, this.getString_0(107388803));
+				this.method_22(this.label_187, this.getString_0(107388803));
+				this.method_22(this.label_126, this.getString_0(107388803));
+				this.method_22(this.label_89, this.getString_0(107388803));
+				this.method_22(this.label_86, this.getString_0(107388803));
 			}
 			else if (flags == 5)
 			{
-				this.method_22(this.label_236, Form0.getString_0(107388776));
-				this.method_22(this.label_187, Form0.getString_0(107388776));
-				this.method_22(this.label_126, Form0.getString_0(107388776));
-				this.method_22(this.label_89, Form0.getString_0(107388776));
-				this.method_22(this.label_86, Form0.getString_0(107388776));
+				this.method_22(this.label_236, this.getString_0(107388776));
+				this.method_22(this.label_187, this.getString_0(107388776));
+				this.method_22(this.label_126, this.getString_0(107388776));
+				this.method_22(this.label_89, this.getString_0(107388776));
+				this.method_22(this.label_86, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_236, Form0.getString_0(107397031));
-				this.method_22(this.label_187, Form0.getString_0(107397031));
-				this.method_22(this.label_126, Form0.getString_0(107397031));
-				this.method_22(this.label_89, Form0.getString_0(107397031));
-				this.method_22(this.label_86, Form0.getString_0(107397031));
+				this.method_22(this.label_236, this.getString_0(107397031));
+				this.method_22(this.label_187, this.getString_0(107397031));
+				this.method_22(this.label_126, this.getString_0(107397031));
+				this.method_22(this.label_89, this.getString_0(107397031));
+				this.method_22(this.label_86, this.getString_0(107397031));
 			}
 		}
 
@@ -207,19 +243,19 @@ namespace Scanner
 			// 4660, and the top value is 65535.
 			uint speed = (uint)(highByte * 256 + lowByte);
 			this.double_0 = (double)speed;
-			this.method_22(this.label_271, string.Format(Form0.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(Form0.getString_0(107388722), this.double_0));
+			this.method_22(this.label_271, string.Format(this.getString_0(107388722), this.double_0));
+			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			// Half-unit scale, so a raw 91 gives 45.5.
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_269, string.Format(Form0.getString_0(107388741), this.double_2));
-			this.method_22(this.label_276, string.Format(Form0.getString_0(107388688), this.double_2));
+			this.method_22(this.label_269, string.Format(this.getString_0(107388741), this.double_2));
+			this.method_22(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			// Raw * 5 / 256, so a raw 128 gives 2.5, and the largest raw 255 gives about 4.98,
 			// never a full 5.0.
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_268, string.Format(Form0.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(Form0.getString_0(107388748), voltage));
+			this.method_22(this.label_268, string.Format(this.getString_0(107388707), voltage));
+			this.method_22(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 13) ? data[13] : (byte)0;
 			// A raw 255 in byte 13 makes it read byte 9 instead.
 			if (temperatureRaw == byte.MaxValue)
@@ -227,14 +263,14 @@ namespace Scanner
 				byte fallbackTemperature = (data.Length > 9) ? data[9] : (byte)0;
 				// Offset of -40, so a raw 120 gives 80 and the range is -40 to 215.
 				this.double_5 = (double)((int)fallbackTemperature - 40);
-				this.method_22(this.label_266, string.Format(Form0.getString_0(107388658), this.double_5));
-				this.method_22(this.label_284, string.Format(Form0.getString_0(107388688), this.double_5));
+				this.method_22(this.label_266, string.Format(this.getString_0(107388658), this.double_5));
+				this.method_22(this.label_284, string.Format(this.getString_0(107388688), this.double_5));
 			}
 			else
 			{
 				this.double_5 = (double)((int)temperatureRaw - 40);
-				this.method_22(this.label_266, string.Format(Form0.getString_0(107388658), this.double_5));
-				this.method_22(this.label_284, string.Format(Form0.getString_0(107388688), this.double_5));
+				this.method_22(this.label_266, string.Format(this.getString_0(107388658), this.double_5));
+				this.method_22(this.label_284, string.Format(this.getString_0(107388688), this.double_5));
 			}
 			byte sensorRaw = (data.Length > 12) ? data[12] : (byte)0;
 			// A raw 255 in byte 12 makes it read byte 8 instead, with the same 5/256 scale.
@@ -242,70 +278,70 @@ namespace Scanner
 			{
 				int fallbackRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 				double fallbackVoltage = (double)fallbackRaw * 5.0 / 256.0;
-				this.method_22(this.label_265, string.Format(Form0.getString_0(107388673), fallbackVoltage));
-				this.method_22(this.label_281, string.Format(Form0.getString_0(107388624), fallbackVoltage));
+				this.method_22(this.label_265, string.Format(this.getString_0(107388673), fallbackVoltage));
+				this.method_22(this.label_281, string.Format(this.getString_0(107388624), fallbackVoltage));
 			}
 			else
 			{
 				double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-				this.method_22(this.label_265, string.Format(Form0.getString_0(107388673), sensorVoltage));
-				this.method_22(this.label_281, string.Format(Form0.getString_0(107388624), sensorVoltage));
+				this.method_22(this.label_265, string.Format(this.getString_0(107388673), sensorVoltage));
+				this.method_22(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
 			}
 			byte tenthRaw = (data.Length > 14) ? data[14] : (byte)0;
 			// Tenth-unit scale, so a raw 123 gives 12.3.
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_262, string.Format(Form0.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(Form0.getString_0(107388688), this.double_3));
+			this.method_22(this.label_262, string.Format(this.getString_0(107388673), this.double_3));
+			this.method_22(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
 			// Bytes 15 and 16 are read big-endian and divided by 200. For example, 0x01 and 0x90
 			// give 400 and then 2.0.
 			uint combined = (uint)((((data.Length > 15) ? ((uint)data[15]) : 0U) << 8) | ((data.Length > 16) ? ((uint)data[16]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_257, string.Format(Form0.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(Form0.getString_0(107388748), scaled));
+			this.method_22(this.label_257, string.Format(this.getString_0(107388748), scaled));
+			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
 			this.double_4 = advanceRaw / 2 - 64.0;
-			this.method_22(this.label_260, string.Format(Form0.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(Form0.getString_0(107388688), this.double_4));
+			this.method_22(this.label_260, string.Format(this.getString_0(107388688), this.double_4));
+			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
 			double code = (double)((data.Length > 18) ? ((int)data[18]) : 0);
 			// Codes 128 and 103 share one text. Code 121 and every other code up to 128 share
 			// another.
 			if (code == 128.0 || code == 103.0)
 			{
-				this.method_22(this.label_230, Form0.getString_0(107388615));
+				this.method_22(this.label_230, this.getString_0(107388615));
 			}
 			else if (code == 102.0)
 			{
-				this.method_22(this.label_230, Form0.getString_0(107388642));
+				this.method_22(this.label_230, this.getString_0(107388642));
 			}
 			else if (code == 60.0)
 			{
-				this.method_22(this.label_230, Form0.getString_0(107388637));
+				this.method_22(this.label_230, this.getString_0(107388637));
 			}
 			else if (code == 89.0)
 			{
-				this.method_22(this.label_230, Form0.getString_0(107388632));
+				this.method_22(this.label_230, this.getString_0(107388632));
 			}
 			else if (code == 121.0)
 			{
-				this.method_22(this.label_230, Form0.getString_0(107388595));
+				this.method_22(this.label_230, this.getString_0(107388595));
 			}
 			else if (code <= 128.0)
 			{
-				this.method_22(this.label_230, Form0.getString_0(107388595));
+				this.method_22(this.label_230, this.getString_0(107388595));
 			}
 			double codeValue = 0.0 + code;
-			this.method_22(this.label_233, string.Format(Form0.getString_0(107388590), codeValue));
+			this.method_22(this.label_233, string.Format(this.getString_0(107388590), codeValue));
 			if (codeValue > 128.0)
 			{
-				this.method_22(this.label_233, Form0.getString_0(107388776));
+				this.method_22(this.label_233, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_233, Form0.getString_0(107388803));
+				this.method_22(this.label_233, this.getString_0(107388803));
 			}
 			// Byte 19 is shown unscaled.
 			double counter = (double)((data.Length > 19) ? ((int)data[19]) : 0);
-			this.method_22(this.label_251, string.Format(Form0.getString_0(107388722), counter));
+			this.method_22(this.label_251, string.Format(this.getString_0(107388722), counter));
 		}
 
 		/// <summary>
@@ -320,52 +356,52 @@ namespace Scanner
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
 			uint speed = (uint)(highByte * 256 + lowByte);
 			this.double_0 = (double)speed;
-			this.method_22(this.label_170, string.Format(Form0.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(Form0.getString_0(107388722), this.double_0));
+			this.method_22(this.label_170, string.Format(this.getString_0(107388722), this.double_0));
+			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_168, string.Format(Form0.getString_0(107388741), this.double_2));
-			this.method_22(this.label_276, string.Format(Form0.getString_0(107388688), this.double_2));
+			this.method_22(this.label_168, string.Format(this.getString_0(107388741), this.double_2));
+			this.method_22(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_167, string.Format(Form0.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(Form0.getString_0(107388748), voltage));
+			this.method_22(this.label_167, string.Format(this.getString_0(107388707), voltage));
+			this.method_22(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
 			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_165, string.Format(Form0.getString_0(107388658), this.double_5));
-			this.method_22(this.label_284, string.Format(Form0.getString_0(107388658), this.double_5));
+			this.method_22(this.label_165, string.Format(this.getString_0(107388658), this.double_5));
+			this.method_22(this.label_284, string.Format(this.getString_0(107388658), this.double_5));
 			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_164, string.Format(Form0.getString_0(107388673), sensorVoltage));
-			this.method_22(this.label_281, string.Format(Form0.getString_0(107388688), sensorVoltage));
+			this.method_22(this.label_164, string.Format(this.getString_0(107388673), sensorVoltage));
+			this.method_22(this.label_281, string.Format(this.getString_0(107388688), sensorVoltage));
 			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_149, string.Format(Form0.getString_0(107388673), secondSensorVoltage));
+			this.method_22(this.label_149, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			// Offset of -40, as with the first temperature, so a raw 0 gives -40.
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_150, string.Format(Form0.getString_0(107388658), secondTemperature));
+			this.method_22(this.label_150, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_152, string.Format(Form0.getString_0(107388688), thirdSensorVoltage));
+			this.method_22(this.label_152, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			// Byte 13 is shown as its raw value, from 0 to 255.
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_153, string.Format(Form0.getString_0(107388748), plainValue));
+			this.method_22(this.label_153, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 16) ? data[16] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_161, string.Format(Form0.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(Form0.getString_0(107388624), this.double_3));
+			this.method_22(this.label_161, string.Format(this.getString_0(107388673), this.double_3));
+			this.method_22(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
 			uint combined = (uint)((((data.Length > 18) ? ((uint)data[18]) : 0U) << 8) | ((data.Length > 19) ? ((uint)data[19]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_156, string.Format(Form0.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(Form0.getString_0(107388748), scaled));
+			this.method_22(this.label_156, string.Format(this.getString_0(107388748), scaled));
+			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
 			this.double_4 = advanceRaw / 2 - 64.0;
-			this.method_22(this.label_159, string.Format(Form0.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(Form0.getString_0(107388688), this.double_4));
+			this.method_22(this.label_159, string.Format(this.getString_0(107388688), this.double_4));
+			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
 			double counter = (double)((data.Length > 17) ? ((int)data[17]) : 0);
-			this.method_22(this.label_129, string.Format(Form0.getString_0(107388722), counter));
+			this.method_22(this.label_129, string.Format(this.getString_0(107388722), counter));
 		}
 
 		/// <summary>
@@ -378,40 +414,40 @@ namespace Scanner
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
 			uint speed = (uint)(highByte * 256 + lowByte);
 			this.double_0 = (double)speed;
-			this.method_22(this.label_81, string.Format(Form0.getString_0(107388722), this.double_0));
+			this.method_22(this.label_81, string.Format(this.getString_0(107388722), this.double_0));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_79, string.Format(Form0.getString_0(107388741), this.double_2));
+			this.method_22(this.label_79, string.Format(this.getString_0(107388741), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_78, string.Format(Form0.getString_0(107388707), voltage));
+			this.method_22(this.label_78, string.Format(this.getString_0(107388707), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
 			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_76, string.Format(Form0.getString_0(107388658), this.double_5));
+			this.method_22(this.label_76, string.Format(this.getString_0(107388658), this.double_5));
 			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_75, string.Format(Form0.getString_0(107388673), sensorVoltage));
+			this.method_22(this.label_75, string.Format(this.getString_0(107388673), sensorVoltage));
 			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_60, string.Format(Form0.getString_0(107388673), secondSensorVoltage));
+			this.method_22(this.label_60, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_61, string.Format(Form0.getString_0(107388658), secondTemperature));
+			this.method_22(this.label_61, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_63, string.Format(Form0.getString_0(107388688), thirdSensorVoltage));
+			this.method_22(this.label_63, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_64, string.Format(Form0.getString_0(107388748), plainValue));
+			this.method_22(this.label_64, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 16) ? data[16] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_72, string.Format(Form0.getString_0(107388673), this.double_3));
+			this.method_22(this.label_72, string.Format(this.getString_0(107388673), this.double_3));
 			uint combined = (uint)((((data.Length > 18) ? ((uint)data[18]) : 0U) << 8) | ((data.Length > 19) ? ((uint)data[19]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_67, string.Format(Form0.getString_0(107388748), scaled));
+			this.method_22(this.label_67, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
 			this.double_4 = advanceRaw / 2 - 64.0;
-			this.method_22(this.label_70, string.Format(Form0.getString_0(107388688), this.double_4));
+			this.method_22(this.label_70, string.Format(this.getString_0(107388688), this.double_4));
 		}
 
 		/// <summary>
@@ -425,48 +461,48 @@ namespace Scanner
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
 			uint speed = (uint)(highByte * 256 + lowByte);
 			this.double_0 = (double)speed;
-			this.method_22(this.label_121, string.Format(Form0.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(Form0.getString_0(107388722), this.double_0));
+			this.method_22(this.label_121, string.Format(this.getString_0(107388722), this.double_0));
+			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_119, string.Format(Form0.getString_0(107388741), this.double_2));
-			this.method_22(this.label_276, string.Format(Form0.getString_0(107388688), this.double_2));
+			this.method_22(this.label_119, string.Format(this.getString_0(107388741), this.double_2));
+			this.method_22(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_118, string.Format(Form0.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(Form0.getString_0(107388748), voltage));
+			this.method_22(this.label_118, string.Format(this.getString_0(107388707), voltage));
+			this.method_22(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
 			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_116, string.Format(Form0.getString_0(107388658), this.double_5));
-			this.method_22(this.label_284, string.Format(Form0.getString_0(107388624), this.double_5));
+			this.method_22(this.label_116, string.Format(this.getString_0(107388658), this.double_5));
+			this.method_22(this.label_284, string.Format(this.getString_0(107388624), this.double_5));
 			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_115, string.Format(Form0.getString_0(107388673), sensorVoltage));
-			this.method_22(this.label_281, string.Format(Form0.getString_0(107388624), sensorVoltage));
+			this.method_22(this.label_115, string.Format(this.getString_0(107388673), sensorVoltage));
+			this.method_22(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
 			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_97, string.Format(Form0.getString_0(107388673), secondSensorVoltage));
+			this.method_22(this.label_97, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_98, string.Format(Form0.getString_0(107388658), secondTemperature));
+			this.method_22(this.label_98, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_100, string.Format(Form0.getString_0(107388688), thirdSensorVoltage));
+			this.method_22(this.label_100, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_101, string.Format(Form0.getString_0(107388748), plainValue));
+			this.method_22(this.label_101, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 14) ? data[14] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_109, string.Format(Form0.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(Form0.getString_0(107388688), this.double_3));
+			this.method_22(this.label_109, string.Format(this.getString_0(107388673), this.double_3));
+			this.method_22(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
 			uint combined = (uint)((((data.Length > 15) ? ((uint)data[15]) : 0U) << 8) | ((data.Length > 16) ? ((uint)data[16]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_104, string.Format(Form0.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(Form0.getString_0(107388748), scaled));
+			this.method_22(this.label_104, string.Format(this.getString_0(107388748), scaled));
+			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
 			this.double_4 = advanceRaw / 2 - 64.0;
-			this.method_22(this.label_107, string.Format(Form0.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(Form0.getString_0(107388688), this.double_4));
+			this.method_22(this.label_107, string.Format(this.getString_0(107388688), this.double_4));
+			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
 		}
 
 		/// <summary>
@@ -480,82 +516,96 @@ namespace Scanner
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
 			uint speed = (uint)(highByte * 256 + lowByte);
 			this.double_0 = (double)speed;
-			this.method_22(this.label_225, string.Format(Form0.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(Form0.getString_0(107388722), this.double_0));
+			this.method_22(this.label_225, string.Format(this.getString_0(107388722), this.double_0));
+			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
 			byte firstVoltageRaw = (data.Length > 6) ? data[6] : (byte)0;
 			// A raw 64 gives 64 * 5 / 256 = 1.25.
 			this.double_2 = (double)firstVoltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_177, string.Format(Form0.getString_0(107388673), this.double_2));
+			this.method_22(this.label_177, string.Format(this.getString_0(107388673), this.double_2));
 			int voltageRaw = (data.Length > 7) ? ((int)data[7]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_216, string.Format(Form0.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(Form0.getString_0(107388613), voltage));
+			this.method_22(this.label_216, string.Format(this.getString_0(107388707), voltage));
+			this.method_22(this.label_275, string.Format(this.getString_0(107388613), voltage));
 			int firstHalfRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double firstHalf = (double)firstHalfRaw / 2.0;
-			this.method_22(this.label_178, string.Format(Form0.getString_0(107388741), firstHalf));
-			this.method_22(this.label_276, string.Format(Form0.getString_0(107388688), firstHalf));
+			this.method_22(this.label_178, string.Format(this.getString_0(107388741), firstHalf));
+			this.method_22(this.label_276, string.Format(this.getString_0(107388688), firstHalf));
 			int secondHalfRaw = (data.Length > 9) ? ((int)data[9]) : 0;
 			double secondHalf = (double)secondHalfRaw / 2.0;
-			this.method_22(this.label_217, string.Format(Form0.getString_0(107388741), secondHalf));
+			this.method_22(this.label_217, string.Format(this.getString_0(107388741), secondHalf));
 			int secondVoltageRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondVoltage = (double)secondVoltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_222, string.Format(Form0.getString_0(107388673), secondVoltage));
+			this.method_22(this.label_222, string.Format(this.getString_0(107388673), secondVoltage));
 			int thirdVoltageRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			double thirdVoltage = (double)thirdVoltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_174, string.Format(Form0.getString_0(107388673), thirdVoltage));
+			this.method_22(this.label_174, string.Format(this.getString_0(107388673), thirdVoltage));
 			int thirdHalfRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdHalf = (double)thirdHalfRaw / 2.0;
-			this.method_22(this.label_223, string.Format(Form0.getString_0(107388741), thirdHalf));
+			this.method_22(this.label_223, string.Format(this.getString_0(107388741), thirdHalf));
 			int fourthHalfRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			double fourthHalf = (double)fourthHalfRaw / 2.0;
-			this.method_22(this.label_175, string.Format(Form0.getString_0(107388741), fourthHalf));
+			this.method_22(this.label_175, string.Format(this.getString_0(107388741), fourthHalf));
 			// The temperature is at byte 16 and its sensor at byte 15, which is the reverse of the
 			// order they are read in.
 			byte temperatureRaw = (data.Length > 16) ? data[16] : (byte)0;
 			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_220, string.Format(Form0.getString_0(107388658), this.double_5));
-			this.method_22(this.label_284, string.Format(Form0.getString_0(107388688), this.double_5));
+			this.method_22(this.label_220, string.Format(this.getString_0(107388658), this.double_5));
+			this.method_22(this.label_284, string.Format(this.getString_0(107388688), this.double_5));
 			int sensorRaw = (data.Length > 15) ? ((int)data[15]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_219, string.Format(Form0.getString_0(107388673), sensorVoltage));
-			this.method_22(this.label_281, string.Format(Form0.getString_0(107388624), sensorVoltage));
+			this.method_22(this.label_219, string.Format(this.getString_0(107388673), sensorVoltage));
+			this.method_22(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
 			int secondSensorRaw = (data.Length > 17) ? ((int)data[17]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_198, string.Format(Form0.getString_0(107388673), secondSensorVoltage));
+			this.method_22(this.label_198, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 18) ? ((int)data[18]) : 0;
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_199, string.Format(Form0.getString_0(107388658), secondTemperature));
+			this.method_22(this.label_199, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 19) ? ((int)data[19]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_204, string.Format(Form0.getString_0(107388688), thirdSensorVoltage));
+			this.method_22(this.label_204, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 20) ? ((int)data[20]) : 0;
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_205, string.Format(Form0.getString_0(107388748), plainValue));
+			this.method_22(this.label_205, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 23) ? data[23] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_213, string.Format(Form0.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(Form0.getString_0(107388624), this.double_3));
+			this.method_22(this.label_213, string.Format(this.getString_0(107388673), this.double_3));
+			this.method_22(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
 			// Only byte 25 is divided by 200, so the result stays between 0 and 1.275. A raw 200
 			// gives 1.0.
 			int scaledRaw = (data.Length > 25) ? ((int)data[25]) : 0;
 			double scaled = (double)scaledRaw / 200.0;
-			this.method_22(this.label_208, string.Format(Form0.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(Form0.getString_0(107388748), scaled));
+			this.method_22(this.label_208, string.Format(this.getString_0(107388748), scaled));
+			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			int advanceHigh = (data.Length > 26) ? ((int)data[26]) : 0;
 			int advanceLow = (data.Length > 27) ? ((int)data[27]) : 0;
 			// Bytes 26 and 27 are read big-endian as a 16-bit value, and then 64 is subtracted.
 			// For example, 0x00 and 0x50 give 80 - 64 = 16, and the range is -64 to 65471.
 			ushort advanceRaw = (ushort)(advanceHigh * 256 + advanceLow);
 			this.double_4 = (double)advanceRaw - 64.0;
-			this.method_22(this.label_211, string.Format(Form0.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(Form0.getString_0(107388688), this.double_4));
+			this.method_22(this.label_211, string.Format(this.getString_0(107388688), this.double_4));
+			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
 			// Byte 24 is shown unscaled.
 			double counter = (double)((data.Length > 24) ? ((int)data[24]) : 0);
-			this.method_22(this.label_202, string.Format(Form0.getString_0(107388722), counter));
+			this.method_22(this.label_202, string.Format(this.getString_0(107388722), counter));
 		}
 
 		private void label_135_Click(object sender, EventArgs e)
 		{
+		}
+
+		private void button_1_Click(object sender, EventArgs e)
+		{
+			this.listBox_0.Visible = false;
+			this.panel_97.Visible = true;
+			if (this.cancellationTokenSource_0 != null)
+			{
+				this.cancellationTokenSource_0.Cancel();
+			}
+			this.cancellationTokenSource_0 = new CancellationTokenSource();
+			CancellationToken token = this.cancellationTokenSource_0.Token;
+			// The device stays open from button_0, so polling starts on it straight away.
+			Task.Run(() => this.method_24(new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], this.label_279, token));
 		}
 
 		private void button_2_Click(object sender, EventArgs e)
@@ -617,7 +667,7 @@ namespace Scanner
 			// The message box appears only after this one-second wait, so the whole reset sequence
 			// finishes before the user sees it.
 			Thread.Sleep(1000);
-			MessageBox.Show(Form0.getString_0(107388604), Form0.getString_0(107388043), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, (MessageBoxOptions)262144);
+			MessageBox.Show(this.getString_0(107388604), this.getString_0(107388043), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, (MessageBoxOptions)262144);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -15,7 +15,7 @@ namespace ns0
     internal sealed partial class Form0 : Form
     {
         [NonSerialized]
-        internal static SmartAssembly.Delegates.GetString getString_0;
+        internal SmartAssembly.Delegates.GetString getString_0 = SmartAssembly.Delegates.Ids.smethod_0;
 
         /// <summary>
         /// Device handle opened by method_12. It is static, so every Form0 instance shares one open
@@ -23,7 +23,7 @@ namespace ns0
         /// </summary>
         private static IntPtr intptr_0;
 
-        private string string_0 = getString_0(107397031);
+        private string string_0;
 
 
         /// <summary>
@@ -36,15 +36,15 @@ namespace ns0
         /// string_1 to string_4 are the four parts that method_8 joins into string_5 before
         /// decoding.
         /// </summary>
-        private string string_1 = getString_0(107397030);
+        private string string_1;
 
-        private string string_2 = getString_0(107397030);
+        private string string_2;
 
-        private string string_3 = getString_0(107397030);
+        private string string_3;
 
-        private string string_4 = getString_0(107397030);
+        private string string_4;
 
-        private string string_5 = getString_0(107397030);
+        private string string_5;
 
         /// <summary>
         /// Number for the next list entry. It starts at 1 and method_10 increments it after each
@@ -59,7 +59,7 @@ namespace ns0
         /// <summary>
         /// Path of the stored activation text, read by method_18 and written by method_19.
         /// </summary>
-        private string string_7 = getString_0(107397057);
+        private string string_7;
 
         private CancellationTokenSource cancellationTokenSource_0;
 
@@ -479,6 +479,13 @@ namespace ns0
         private ListBox listBox_0;
         public Form0()
         {
+            string_0 = getString_0(107397031);
+            string_1 = getString_0(107397030);
+            string_2 = getString_0(107397030);
+            string_3 = getString_0(107397030);
+            string_4 = getString_0(107397030);
+            string_5 = getString_0(107397030);
+            string_7 = getString_0(107397057);
             // listBox_0 must exist by the time method_33 returns, or the lines below throw
             // NullReferenceException.
             method_33();
@@ -488,6 +495,44 @@ namespace ns0
             listBox_0.DrawMode = DrawMode.OwnerDrawFixed;
             listBox_0.DrawItem += listBox_0_DrawItem;
         }
+        private void method_0()
+        {
+            // Reads part 1 of the stored codes: 0x72+0x05+0x71+0x01 = 0xE9, and 0xE9+0x17 = 0x100.
+            // The part is the reply's data bytes as hex, between the header and the checksum, or ""
+            // when there is no valid reply.
+            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x01, 0x17 };
+            byte[] byte_1 = new byte[256];
+            uint uint_0 = 0u;
+            string_1 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+        }
+
+        private void method_1()
+        {
+            // Part 2, in the layout of method_0: 0x72+0x05+0x71+0x02 = 0xEA, and 0xEA+0x16 = 0x100.
+            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x02, 0x16 };
+            byte[] byte_1 = new byte[256];
+            uint uint_0 = 0u;
+            string_2 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+        }
+
+        private void method_2()
+        {
+            // Part 3, in the layout of method_0: 0x72+0x05+0x71+0x03 = 0xEB, and 0xEB+0x15 = 0x100.
+            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x03, 0x15 };
+            byte[] byte_1 = new byte[256];
+            uint uint_0 = 0u;
+            string_3 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+        }
+
+        private void method_3()
+        {
+            // Part 4, in the layout of method_0: 0x72+0x05+0x71+0x04 = 0xEC, and 0xEC+0x14 = 0x100.
+            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x04, 0x14 };
+            byte[] byte_1 = new byte[256];
+            uint uint_0 = 0u;
+            string_4 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+        }
+
         private void method_4()
         {
             // Byte 1 (0x05) equals the frame length. The last byte brings the byte sum to zero mod
@@ -621,6 +666,16 @@ namespace ns0
             listBox_0.Refresh();
         }
 
+        private void listBox_0_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            if (e.Index < 0)
+            {
+                return;
+            }
+            e.DrawBackground();
+            TextRenderer.DrawText(e.Graphics, listBox_0.Items[e.Index].ToString(), listBox_0.Font, e.Bounds, listBox_0.ForeColor);
+        }
+
         private void button_0_Click(object sender, EventArgs e)
         {
             method_23();
@@ -727,6 +782,43 @@ namespace ns0
             return method_14(byte_0, int_1 - 1, 0) == byte_0[int_1 - 1];
         }
 
+        /// <summary>
+        /// The checksum of int_1 bytes from index int_2: the byte that brings their sum to zero
+        /// mod 256.
+        /// </summary>
+        private byte method_14(byte[] byte_0, int int_1, int int_2)
+        {
+            int num = 0;
+            for (int i = int_2; i < int_2 + int_1; i++)
+            {
+                num += byte_0[i];
+            }
+            return (byte)(0 - num);
+        }
+
+        /// <summary>
+        /// Sends the first int_1 bytes of byte_0, waits int_2 ms and reads what came back. The line
+        /// echoes every byte sent, so the echo is dropped and the reply starts at byte_1[0], with
+        /// uint_0 set to its length. True only for a whole reply whose checksum method_13 accepts.
+        /// </summary>
+        private bool method_15(byte[] byte_0, int int_1, ref byte[] byte_1, ref uint uint_0, int int_2)
+        {
+            uint num = 0u;
+            byte[] array = new byte[int_1 + byte_1.Length];
+            if (Class5.FT_Write(intptr_0, byte_0, (uint)int_1, ref num) > 0)
+            {
+                return false;
+            }
+            Thread.Sleep(int_2);
+            if (Class5.FT_Read(intptr_0, array, (uint)array.Length, ref num) > 0 || num < int_1 + 2)
+            {
+                return false;
+            }
+            uint_0 = num - (uint)int_1;
+            Array.Copy(array, int_1, byte_1, 0, uint_0);
+            return byte_1[1] >= 1 && byte_1[1] <= uint_0 && method_13(byte_1, byte_1[1]);
+        }
+
         private void Form0_Load(object sender, EventArgs e)
         {
             panel_19.Visible = true;
@@ -734,8 +826,11 @@ namespace ns0
             panel_32.Visible = true;
             panel_81.Visible = true;
             panel_62.Visible = true;
-
-
+            string_6 = method_17();
+            if (!method_20(method_18()))
+            {
+                method_16();
+            }
         }
         /// <summary>
         /// Activation prompt. It shows one of two messages depending on whether a stored activation
@@ -823,12 +918,21 @@ namespace ns0
                 MessageBox.Show(getString_0(107394484) + ex.Message);
             }
         }
+        /// <summary>
+        /// Accepts only the text of method_21's hash of string_6.
+        /// </summary>
+        private bool method_20(string string_8)
+        {
+            return string_8 == method_21(string_6).ToString();
+        }
         private int method_21(string string_8)
         {
             // .NET Framework gives different results in 32- and 64-bit processes, so a stored hash
             // matches only one computed by the same runtime and bitness.
             return string_8.GetHashCode();
         }
+        private delegate void Delegate0(Control control_0, string string_8);
+
         private void method_22(Control control_0, string string_8)
         {
             // Sets Text directly on the UI thread. From any other thread it calls back into this
