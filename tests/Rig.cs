@@ -39,7 +39,6 @@ namespace Scanner.Tests
                 File.WriteAllLines(path, table);
             }
             Environment.SetEnvironmentVariable("FTD2XX_ECU", path);
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Form0 form = new Form0();
             if (texts != null)
             {
