@@ -41,12 +41,13 @@ namespace Scanner.Tests
                 form.Press("button_0");
                 form.Press("button_1");
                 WaitFor(() => form.Label("label_271") == "800" && form.Label("label_170") == "17" && form.Label("label_81") == "19"
-                    && form.Label("label_121") == "22" && form.Label("label_225") == "209" && form.Label("label_248") == "107388776");
+                    && form.Label("label_121") == "22" && form.Label("label_225") == "209" && form.Label("label_248") == "107388776"
+                    && form.Label("label_279").StartsWith("72-"));
                 form.Press("button_2");
                 Thread.Sleep(200);
-                form.Get<System.Windows.Forms.Label>("label_279").Text = "stopped";
+                form.Get<System.Windows.Forms.Label>("label_271").Text = "stopped";
                 Thread.Sleep(300);
-                Assert.Equal("stopped", form.Label("label_279"));
+                Assert.Equal("stopped", form.Label("label_271"));
                 // method_32 decodes the last frame of a pass.
                 Assert.Equal(209.0, form.Get<double>("double_0"));
                 Assert.Equal(1.25, form.Get<double>("double_2"));
