@@ -12,6 +12,7 @@ namespace Scanner.Tests
     {
         private static readonly string Card = "72 05 00 F0 99 : " + Frame(0x72, 0, 0x00, 0xF0, 0x01);
         private static readonly string Identifier = "72 07 72 00 00 05 10 : " + Frame(0x72, 0, 0x72, 0, 0, 0x01, 0xAB, 0x00, 0x10, 0xFF);
+        private static readonly string Haswell = "7E 06 01 01 00 7A : " + Frame(0x7E, 0, 0x01, 0x01, 0x00);
         private static readonly string Version = "7D 06 01 01 03 78 : " + Frame(0x7D, 0, 0x01, 0x01, 0x03, 0x00, 0x2A);
 
         [Fact]
@@ -52,10 +53,13 @@ namespace Scanner.Tests
             }
         }
 
-        [Fact]
-        public void UnknownIdentifierTakesTheLastBranchAndItsPlaceholder()
+        // Without the card probe's reply, the fallback probe's frame is sent whole to read the ECU.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UnknownIdentifierTakesTheLastBranchAndItsPlaceholder(bool fallback)
         {
-            using (var form = Build(null, Card, Identifier))
+            using (var form = Build(null, fallback ? Haswell : Card, Identifier))
             {
                 form.Press("button_0");
                 Assert.Equal("01-AB-00-10-FF", form.Label("label_1"));

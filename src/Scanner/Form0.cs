@@ -299,7 +299,7 @@ namespace ns0
 			this.method_22(this.label_257, string.Format(this.getString_0(107388748), scaled));
 			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
-			this.double_4 = advanceRaw / 2 - 64.0;
+			this.double_4 = advanceRaw / 2.0 - 64.0;
 			this.method_22(this.label_260, string.Format(this.getString_0(107388688), this.double_4));
 			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
 			double code = (double)((data.Length > 18) ? ((int)data[18]) : 0);
@@ -397,7 +397,7 @@ namespace ns0
 			this.method_22(this.label_156, string.Format(this.getString_0(107388748), scaled));
 			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
-			this.double_4 = advanceRaw / 2 - 64.0;
+			this.double_4 = advanceRaw / 2.0 - 64.0;
 			this.method_22(this.label_159, string.Format(this.getString_0(107388688), this.double_4));
 			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
 			double counter = (double)((data.Length > 17) ? ((int)data[17]) : 0);
@@ -446,7 +446,7 @@ namespace ns0
 			double scaled = (double)combined / 200.0;
 			this.method_22(this.label_67, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
-			this.double_4 = advanceRaw / 2 - 64.0;
+			this.double_4 = advanceRaw / 2.0 - 64.0;
 			this.method_22(this.label_70, string.Format(this.getString_0(107388688), this.double_4));
 		}
 
@@ -500,7 +500,7 @@ namespace ns0
 			this.method_22(this.label_104, string.Format(this.getString_0(107388748), scaled));
 			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
-			this.double_4 = advanceRaw / 2 - 64.0;
+			this.double_4 = advanceRaw / 2.0 - 64.0;
 			this.method_22(this.label_107, string.Format(this.getString_0(107388688), this.double_4));
 			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
 		}

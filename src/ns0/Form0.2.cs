@@ -53,7 +53,7 @@ internal sealed partial class Form0 : Form
                 // Only chosen when the dsc_card call failed, the haswell call succeeded, and
                 // buffer[3] is not 15. The single & makes both sides run, left first, so buffer[3]
                 // is read after the haswell call has filled the buffer.
-                dsc_igpu = new byte[4] { 126, 6, 1, 122 };
+                dsc_igpu = new byte[6] { 126, 6, 1, 1, 0, 122 };
             }
             // The count passed is dsc_igpu[1], the array's second byte, not its Length. For the
             // default and the 5-byte form this is 5. All display work depends on this call
