@@ -68,18 +68,18 @@ namespace Scanner.Tests
         }
 
         [Fact]
-        public void Method8SkipsUnknownAndEmptyPartsListsRepeatsAndRenumbers()
+        public void ListFaultCodesSkipsUnknownAndEmptyPartsListsRepeatsAndRenumbers()
         {
             using (var form = Build(Texts, null))
             {
-                form.Set("string_1", "01-33");
-                form.Set("string_2", "99");
-                form.Set("string_3", "");
-                form.Set("string_4", "01-33");
-                form.Call("method_8");
+                form.Set("faultPart1", "01-33");
+                form.Set("faultPart2", "99");
+                form.Set("faultPart3", "");
+                form.Set("faultPart4", "01-33");
+                form.Call("ListFaultCodes");
                 Assert.Equal(new[] { "1. misfire", "2. misfire" }, Listed(form));
-                form.Call("method_11");
-                form.Call("method_8");
+                form.Call("ClearList");
+                form.Call("ListFaultCodes");
                 Assert.Equal(new[] { "1. misfire", "2. misfire" }, Listed(form));
             }
         }

@@ -48,10 +48,10 @@ namespace Scanner.Tests
                 form.Get<System.Windows.Forms.Label>("label_271").Text = "stopped";
                 Thread.Sleep(300);
                 Assert.Equal("stopped", form.Label("label_271"));
-                // method_32 decodes the last frame of a pass.
-                Assert.Equal(209.0, form.Get<double>("double_0"));
+                // DecodeD1 decodes the last frame of a pass.
+                Assert.Equal(209.0, form.Get<double>("speed"));
                 Assert.Equal(1.25, form.Get<double>("double_2"));
-                Assert.Equal(80.0, form.Get<double>("double_5"));
+                Assert.Equal(80.0, form.Get<double>("temperature"));
             }
         }
 
@@ -61,7 +61,7 @@ namespace Scanner.Tests
         [InlineData(0, 2, 4, "107388803", "107388803", "107397031", "107388803")]
         [InlineData(0, 1, 5, "107388803", "107388803", "107388798", "107388776")]
         [InlineData(0, 0, 2, "107388803", "107388803", "107388757", "107397031")]
-        public void Method26Branches(int mode, int state, int flags, string label248, string label181, string label138, string label236)
+        public void Decode20Branches(int mode, int state, int flags, string label248, string label181, string label138, string label236)
         {
             byte[] data = new byte[16];
             data[4] = (byte)mode;
@@ -69,7 +69,7 @@ namespace Scanner.Tests
             data[13] = (byte)flags;
             using (var form = Build(null, null))
             {
-                form.Call("method_26", data);
+                form.Call("Decode20", data);
                 Assert.Equal(label248, form.Label("label_248"));
                 Assert.Equal(label248, form.Label("label_254"));
                 Assert.Equal(label181, form.Label("label_181"));
@@ -79,7 +79,7 @@ namespace Scanner.Tests
         }
 
         [Fact]
-        public void Method28ReadsTheFallbackBytesAfter255()
+        public void Decode10ReadsTheFallbackBytesAfter255()
         {
             byte[] data = new byte[20];
             data[8] = 128;
@@ -88,19 +88,19 @@ namespace Scanner.Tests
             data[13] = 100;
             using (var form = Build(Formats, null))
             {
-                form.Call("method_28", data);
-                Assert.Equal(60.0, form.Get<double>("double_5"));
+                form.Call("Decode10", data);
+                Assert.Equal(60.0, form.Get<double>("temperature"));
                 Assert.Equal("1.25", form.Label("label_265"));
                 data[12] = 255;
                 data[13] = 255;
-                form.Call("method_28", data);
-                Assert.Equal(80.0, form.Get<double>("double_5"));
+                form.Call("Decode10", data);
+                Assert.Equal(80.0, form.Get<double>("temperature"));
                 Assert.Equal("2.5", form.Label("label_265"));
             }
         }
 
         [Fact]
-        public void Method32Layout()
+        public void DecodeD1Layout()
         {
             byte[] data = new byte[28];
             data[5] = 7;
@@ -111,12 +111,12 @@ namespace Scanner.Tests
             data[27] = 0x50;
             using (var form = Build(Formats, null))
             {
-                form.Call("method_32", data);
-                Assert.Equal(7.0, form.Get<double>("double_0"));
+                form.Call("DecodeD1", data);
+                Assert.Equal(7.0, form.Get<double>("speed"));
                 Assert.Equal(1.25, form.Get<double>("double_2"));
                 Assert.Equal(12.3, form.Get<double>("double_3"));
-                Assert.Equal(16.0, form.Get<double>("double_4"));
-                Assert.Equal(80.0, form.Get<double>("double_5"));
+                Assert.Equal(16.0, form.Get<double>("advance"));
+                Assert.Equal(80.0, form.Get<double>("temperature"));
                 Assert.Equal("1", form.Label("label_280"));
             }
         }
@@ -126,11 +126,11 @@ namespace Scanner.Tests
         {
             using (var form = Build(null, null))
             {
-                form.Call("method_28", new byte[] { 0x72, 0x04, 0x71, 0x10 });
-                Assert.Equal(0.0, form.Get<double>("double_0"));
+                form.Call("Decode10", new byte[] { 0x72, 0x04, 0x71, 0x10 });
+                Assert.Equal(0.0, form.Get<double>("speed"));
                 Assert.Equal(0.0, form.Get<double>("double_3"));
-                Assert.Equal(-64.0, form.Get<double>("double_4"));
-                Assert.Equal(-40.0, form.Get<double>("double_5"));
+                Assert.Equal(-64.0, form.Get<double>("advance"));
+                Assert.Equal(-40.0, form.Get<double>("temperature"));
             }
         }
     }

@@ -12,12 +12,12 @@ namespace ns0
 		/// buttons. Positions are in pixels at the 6x13 font baseline set near the end, and every
 		/// control is created before any of them is placed.
 		/// </summary>
-		private void method_33()
+		private void InitializeComponent()
 		{
 			// The container owns components that are not controls. It must exist before
 			// imageList_0 is constructed with it, and disposing the container disposes that list
 			// too.
-			this.icontainer_0 = new Container();
+			this.components = new Container();
 			// Reads the resources embedded under this form's type. It is used only to load the
 			// window icon further down.
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Form0));
@@ -98,7 +98,7 @@ namespace ns0
 			this.label_8 = new Label();
 			// Passing the container registers the image list with it, so the list's lifetime
 			// follows the container rather than any control.
-			this.imageList_0 = new ImageList(this.icontainer_0);
+			this.imageList_0 = new ImageList(this.components);
 			this.panel_4 = new Panel();
 			this.panel_97 = new Panel();
 			this.label_294 = new Label();

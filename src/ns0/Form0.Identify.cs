@@ -11,13 +11,13 @@ internal sealed partial class Form0 : Form
 {
     /// <summary>
     /// Reads the identifier and version from the device, shows both, then picks a picture and two
-    /// texts for the matching model. Every call to method_15 shares one buffer, so the order of the
-    /// calls decides what each read sees. Nothing on the form changes unless method_12 and the call
-    /// with chosenProbe both return true.
+    /// texts for the matching model. Every call to SendFrame shares one buffer, so the order of the
+    /// calls decides what each read sees. Nothing on the form changes unless OpenDevice and the
+    /// call with chosenProbe both return true.
     /// </summary>
-    private void method_23()
+    private void IdentifyEcu()
     {
-        // These arrays are passed to method_15 along with a count. Only the count at the
+        // These arrays are passed to SendFrame along with a count. Only the count at the
         // chosenProbe call differs from the array's own length. probe and chosenProbe start with
         // the same five bytes, and chosenProbe has one extra trailing 0.
         byte[] openingRequest = [254, 4, 114, 140];
@@ -28,27 +28,27 @@ internal sealed partial class Form0 : Form
         byte[] fallbackProbe = [126, 6, 1, 1, 0, 122];
         byte[] chosenProbe = [114, 5, 0, 240, 153, 0];
         // All calls share this 256-byte buffer, and each call may overwrite it. It is passed by
-        // ref, so method_15 may also swap in a different array. The reads below at indexes 3, 5 to
+        // ref, so SendFrame may also swap in a different array. The reads below at indexes 3, 5 to
         // 9 and 6 assume it is still at least 10 bytes long.
         byte[] buffer = new byte[256];
-        // Passed by ref to every method_15 call, so each call can see what the previous call left
+        // Passed by ref to every SendFrame call, so each call can see what the previous call left
         // in it.
         uint length = 0u;
         // When this returns false the method returns at once, and no label or picture is touched.
-        if (this.method_12())
+        if (this.OpenDevice())
         {
             // The return value is not checked. The calls below run whether or not this one
             // succeeds.
-            this.method_15(openingRequest, openingRequest.Length, ref buffer, ref length, 0);
+            this.SendFrame(openingRequest, openingRequest.Length, ref buffer, ref length, 0);
             // Decides which form of chosenProbe is sent below. If this call succeeds, the
             // fallbackProbe call is skipped. Otherwise fallbackProbe is sent, and its result only
             // counts when buffer[3] is not 15 afterwards.
-            if (this.method_15(probe, probe.Length, ref buffer, ref length, 0))
+            if (this.SendFrame(probe, probe.Length, ref buffer, ref length, 0))
             {
                 // Same bytes as probe, which is the default chosenProbe without its trailing 0.
                 chosenProbe = new byte[5] { 114, 5, 0, 240, 153 };
             }
-            else if (this.method_15(fallbackProbe, fallbackProbe.Length, ref buffer, ref length, 0) & (buffer[3] != 15))
+            else if (this.SendFrame(fallbackProbe, fallbackProbe.Length, ref buffer, ref length, 0) & (buffer[3] != 15))
             {
                 // Only chosen when the probe call failed, the fallbackProbe call succeeded, and
                 // buffer[3] is not 15. The single & makes both sides run, left first, so buffer[3]
@@ -58,7 +58,7 @@ internal sealed partial class Form0 : Form
             // The count passed is chosenProbe[1], the array's second byte, not its Length. For the
             // default and the 5-byte form this is 5. All display work depends on this call
             // returning true. On false, the labels and picture keep whatever they showed before.
-            if (this.method_15(chosenProbe, chosenProbe[1], ref buffer, ref length, 0))
+            if (this.SendFrame(chosenProbe, chosenProbe[1], ref buffer, ref length, 0))
             {
                 // Both values start with the same text from getString_0. If the read below it
                 // fails, that starting text is what gets shown and then compared against the
@@ -67,7 +67,7 @@ internal sealed partial class Form0 : Form
                 string version = getString_0(107397030);
                 // The identifier has to be taken from the buffer straight after this call. The
                 // versionRequest or secondVersionRequest call below overwrites the same buffer.
-                if (this.method_15(identifierRequest, identifierRequest.Length, ref buffer, ref length, 0))
+                if (this.SendFrame(identifierRequest, identifierRequest.Length, ref buffer, ref length, 0))
                 {
                     // BitConverter.ToString formats bytes 5 to 9 as uppercase hex pairs joined by
                     // hyphens. For example, bytes 01 AB 00 10 FF give "01-AB-00-10-FF", 14
@@ -78,20 +78,20 @@ internal sealed partial class Form0 : Form
                 // versionRequest is tried first. secondVersionRequest is only sent if this call
                 // fails. Either way the version comes from buffer[6] as left by whichever call
                 // succeeded.
-                if (this.method_15(versionRequest, versionRequest.Length, ref buffer, ref length, 0))
+                if (this.SendFrame(versionRequest, versionRequest.Length, ref buffer, ref length, 0))
                 {
                     // Formats a single byte with the format string from getString_0. The result
                     // depends only on buffer[6].
                     version = buffer[6].ToString(getString_0(107394959));
                 }
-                else if (this.method_15(secondVersionRequest, secondVersionRequest.Length, ref buffer, ref length, 0))
+                else if (this.SendFrame(secondVersionRequest, secondVersionRequest.Length, ref buffer, ref length, 0))
                 {
                     version = buffer[6].ToString(getString_0(107394959));
                 }
                 // Both labels are set before the picture lookup. The identifier and version
                 // therefore show even when no key matches, or when loading a picture throws.
-                this.method_22(this.label_0, version);
-                this.method_22(this.label_1, identifier);
+                this.SetControlText(this.label_0, version);
+                this.SetControlText(this.label_1, identifier);
                 // The branches are tested top to bottom with ordinal, case-sensitive string
                 // equality, and the first equal key wins. A new entry added above an existing one
                 // with the same key would hide it. Each branch sets the picture, then label_4,

@@ -7,7 +7,7 @@ namespace ns0
 {
 	internal sealed partial class Form0 : Form
 	{
-		private void method_24(byte[] response0, byte[] response1, byte[] response2, byte[] response3, byte[] response4, byte[] response5, byte[] response6, Label targetLabel, CancellationToken cancellationToken)
+		private void PollLiveData(byte[] response0, byte[] response1, byte[] response2, byte[] response3, byte[] response4, byte[] response5, byte[] response6, Label targetLabel, CancellationToken cancellationToken)
 		{
 			// Cancellation is checked only here, at the top of a pass, so a cancel takes effect
 			// only after all seven calls of the current pass have run.
@@ -15,7 +15,7 @@ namespace ns0
 			{
 				// The seven requests go out in this fixed order on every pass. Each is paired with
 				// its own response array, and all of them share targetLabel.
-				this.method_25(new byte[]
+				this.ReadLiveFrame(new byte[]
 				{
 					114,
 					5,
@@ -23,7 +23,7 @@ namespace ns0
 					32,
 					248
 				}, response0, targetLabel);
-				this.method_25(new byte[]
+				this.ReadLiveFrame(new byte[]
 				{
 					114,
 					5,
@@ -31,7 +31,7 @@ namespace ns0
 					23,
 					1
 				}, response1, targetLabel);
-				this.method_25(new byte[]
+				this.ReadLiveFrame(new byte[]
 				{
 					114,
 					5,
@@ -39,7 +39,7 @@ namespace ns0
 					16,
 					8
 				}, response2, targetLabel);
-				this.method_25(new byte[]
+				this.ReadLiveFrame(new byte[]
 				{
 					114,
 					5,
@@ -47,7 +47,7 @@ namespace ns0
 					17,
 					7
 				}, response3, targetLabel);
-				this.method_25(new byte[]
+				this.ReadLiveFrame(new byte[]
 				{
 					114,
 					5,
@@ -55,7 +55,7 @@ namespace ns0
 					19,
 					5
 				}, response4, targetLabel);
-				this.method_25(new byte[]
+				this.ReadLiveFrame(new byte[]
 				{
 					114,
 					5,
@@ -63,7 +63,7 @@ namespace ns0
 					22,
 					2
 				}, response5, targetLabel);
-				this.method_25(new byte[]
+				this.ReadLiveFrame(new byte[]
 				{
 					114,
 					5,
@@ -81,196 +81,195 @@ namespace ns0
 		/// Sends one request and, on a valid reply, shows the reply on targetLabel as hex and hands
 		/// it to the decoder of the request's parameter byte. The reply to 0x17 has no decoder.
 		/// </summary>
-		private void method_25(byte[] request, byte[] response, Label targetLabel)
+		private void ReadLiveFrame(byte[] request, byte[] response, Label targetLabel)
 		{
 			uint length = 0u;
-			if (!this.method_15(request, request.Length, ref response, ref length, 0))
+			if (!this.SendFrame(request, request.Length, ref response, ref length, 0))
 			{
 				return;
 			}
-			this.method_22(targetLabel, BitConverter.ToString(response, 0, (int)length).Replace(this.getString_0(107397030), this.getString_0(107397031)));
+			this.SetControlText(targetLabel, BitConverter.ToString(response, 0, (int)length).Replace(this.getString_0(107397030), this.getString_0(107397031)));
 			switch (request[3])
 			{
 			case 0x20:
-				this.method_26(response);
+				this.Decode20(response);
 				break;
 			case 0x10:
-				this.method_28(response);
+				this.Decode10(response);
 				break;
 			case 0x11:
-				this.method_29(response);
+				this.Decode11(response);
 				break;
 			case 0x13:
-				this.method_30(response);
+				this.Decode13(response);
 				break;
 			case 0x16:
-				this.method_31(response);
+				this.Decode16(response);
 				break;
 			case 0xD1:
-				this.method_32(response);
+				this.DecodeD1(response);
 				break;
 			}
 		}
 
-		private void method_26(byte[] data)
+		private void Decode20(byte[] data)
 		{
 			// Any byte beyond the end of a short reply reads as 0 throughout this method, so a
 			// truncated reply looks like a state-0 reply.
 			byte mode = (data.Length > 4) ? data[4] : (byte)0;
 			if (mode == 2)
 			{
-				this.method_22(this.label_248, this.getString_0(107388776));
+				this.SetControlText(this.label_248, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_248, this.getString_0(107388803));
+				this.SetControlText(this.label_248, this.getString_0(107388803));
 			}
 			if (mode == 1)
 			{
-				this.method_22(this.label_181, this.getString_0(107388776));
-				this.method_22(this.label_132, this.getString_0(107388776));
-				this.method_22(this.label_92, this.getString_0(107388776));
-				this.method_22(this.label_52, this.getString_0(107388776));
+				this.SetControlText(this.label_181, this.getString_0(107388776));
+				this.SetControlText(this.label_132, this.getString_0(107388776));
+				this.SetControlText(this.label_92, this.getString_0(107388776));
+				this.SetControlText(this.label_52, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_181, this.getString_0(107388803));
-				this.method_22(this.label_132, this.getString_0(107388803));
-				this.method_22(this.label_92, this.getString_0(107388803));
-				this.method_22(this.label_52, this.getString_0(107388803));
+				this.SetControlText(this.label_181, this.getString_0(107388803));
+				this.SetControlText(this.label_132, this.getString_0(107388803));
+				this.SetControlText(this.label_92, this.getString_0(107388803));
+				this.SetControlText(this.label_52, this.getString_0(107388803));
 			}
 			byte state = (data.Length > 5) ? data[5] : (byte)0;
 			// A missing byte 5 reads as 0, so it takes the "0" text and not the third text used
 			// for other values.
 			if (state == 1)
 			{
-				this.method_22(this.label_138, this.getString_0(107388798));
-				this.method_22(this.label_95, this.getString_0(107388798));
-				this.method_22(this.label_58, this.getString_0(107388798));
+				this.SetControlText(this.label_138, this.getString_0(107388798));
+				this.SetControlText(this.label_95, this.getString_0(107388798));
+				this.SetControlText(this.label_58, this.getString_0(107388798));
 			}
 			else if (state == 0)
 			{
-				this.method_22(this.label_138, this.getString_0(107388757));
-				this.method_22(this.label_95, this.getString_0(107388757));
-				this.method_22(this.label_58, this.getString_0(107388757));
+				this.SetControlText(this.label_138, this.getString_0(107388757));
+				this.SetControlText(this.label_95, this.getString_0(107388757));
+				this.SetControlText(this.label_58, this.getString_0(107388757));
 			}
 			else
 			{
-				this.method_22(this.label_138, this.getString_0(107397031));
-				this.method_22(this.label_95, this.getString_0(107397031));
-				this.method_22(this.label_58, this.getString_0(107397031));
+				this.SetControlText(this.label_138, this.getString_0(107397031));
+				this.SetControlText(this.label_95, this.getString_0(107397031));
+				this.SetControlText(this.label_58, this.getString_0(107397031));
 			}
 			byte switchState = (data.Length > 15) ? data[15] : (byte)0;
 			if (switchState == 1)
 			{
-				this.method_22(this.label_184, this.getString_0(107388776));
-				this.method_22(this.label_135, this.getString_0(107388776));
-				this.method_22(this.label_55, this.getString_0(107388776));
+				this.SetControlText(this.label_184, this.getString_0(107388776));
+				this.SetControlText(this.label_135, this.getString_0(107388776));
+				this.SetControlText(this.label_55, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_184, this.getString_0(107388803));
-				this.method_22(this.label_135, this.getString_0(107388803));
-				this.method_22(this.label_55, this.getString_0(107388803));
+				this.SetControlText(this.label_184, this.getString_0(107388803));
+				this.SetControlText(this.label_135, this.getString_0(107388803));
+				this.SetControlText(this.label_55, this.getString_0(107388803));
 			}
 			// This reads the same byte 4 as mode, so label_254 always shows the same text as
 			// label_248.
 			byte secondMode = (data.Length > 4) ? data[4] : (byte)0;
 			if (secondMode == 2)
 			{
-				this.method_22(this.label_254, this.getString_0(107388776));
+				this.SetControlText(this.label_254, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_254, this.getString_0(107388803));
+				this.SetControlText(this.label_254, this.getString_0(107388803));
 			}
 			byte flags = (data.Length > 13) ? data[13] : (byte)0;
 			// Values 1 and 5 give the same text, and 0 and 4 give the other. Any other value, such
 			// as 2, gets the third text.
 			if (flags == 1)
 			{
-				this.method_22(this.label_236, this.getString_0(107388776));
-				this.method_22(this.label_187, this.getString_0(107388776));
-				this.method_22(this.label_126, this.getString_0(107388776));
-				this.method_22(this.label_89, this.getString_0(107388776));
-				this.method_22(this.label_86, this.getString_0(107388776));
+				this.SetControlText(this.label_236, this.getString_0(107388776));
+				this.SetControlText(this.label_187, this.getString_0(107388776));
+				this.SetControlText(this.label_126, this.getString_0(107388776));
+				this.SetControlText(this.label_89, this.getString_0(107388776));
+				this.SetControlText(this.label_86, this.getString_0(107388776));
 			}
 			else if (flags == 0)
 			{
-				this.method_22(this.label_236, this.getString_0(107388803));
-				this.method_22(this.label_187, this.getString_0(107388803));
-				this.method_22(this.label_126, this.getString_0(107388803));
-				this.method_22(this.label_89, this.getString_0(107388803));
-				this.method_22(this.label_86, this.getString_0(107388803));
+				this.SetControlText(this.label_236, this.getString_0(107388803));
+				this.SetControlText(this.label_187, this.getString_0(107388803));
+				this.SetControlText(this.label_126, this.getString_0(107388803));
+				this.SetControlText(this.label_89, this.getString_0(107388803));
+				this.SetControlText(this.label_86, this.getString_0(107388803));
 			}
 			else if (flags == 4)
 			{
-				this.method_22(this.label_236, this.getString_0(107388803));
-				this.method_22(this.label_187, this.getString_0(107388803));
-				this.method_22(this.label_126, this.getString_0(107388803));
-				this.method_22(this.label_89, this.getString_0(107388803));
-				this.method_22(this.label_86, this.getString_0(107388803));
+				this.SetControlText(this.label_236, this.getString_0(107388803));
+				this.SetControlText(this.label_187, this.getString_0(107388803));
+				this.SetControlText(this.label_126, this.getString_0(107388803));
+				this.SetControlText(this.label_89, this.getString_0(107388803));
+				this.SetControlText(this.label_86, this.getString_0(107388803));
 			}
 			else if (flags == 5)
 			{
-				this.method_22(this.label_236, this.getString_0(107388776));
-				this.method_22(this.label_187, this.getString_0(107388776));
-				this.method_22(this.label_126, this.getString_0(107388776));
-				this.method_22(this.label_89, this.getString_0(107388776));
-				this.method_22(this.label_86, this.getString_0(107388776));
+				this.SetControlText(this.label_236, this.getString_0(107388776));
+				this.SetControlText(this.label_187, this.getString_0(107388776));
+				this.SetControlText(this.label_126, this.getString_0(107388776));
+				this.SetControlText(this.label_89, this.getString_0(107388776));
+				this.SetControlText(this.label_86, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_236, this.getString_0(107397031));
-				this.method_22(this.label_187, this.getString_0(107397031));
-				this.method_22(this.label_126, this.getString_0(107397031));
-				this.method_22(this.label_89, this.getString_0(107397031));
-				this.method_22(this.label_86, this.getString_0(107397031));
+				this.SetControlText(this.label_236, this.getString_0(107397031));
+				this.SetControlText(this.label_187, this.getString_0(107397031));
+				this.SetControlText(this.label_126, this.getString_0(107397031));
+				this.SetControlText(this.label_89, this.getString_0(107397031));
+				this.SetControlText(this.label_86, this.getString_0(107397031));
 			}
 		}
 
 		/// <summary>
 		/// Every value comes from a fixed byte offset in the reply, and a byte past the end reads
-		/// as 0. The labels numbered 275 to 284 are also written by method_29, method_31 and
-		/// method_32, so whichever decoder runs last sets what they show. The same holds for
-		/// double_0 to double_5.
+		/// as 0. The labels numbered 275 to 284 are also written by Decode11, Decode16 and
+		/// DecodeD1, so whichever decoder runs last sets what they show. The same holds for
+		/// speed, double_2, double_3, advance and temperature.
 		/// </summary>
-		private void method_28(byte[] data)
+		private void Decode10(byte[] data)
 		{
 			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
 			// Bytes 4 and 5 are read big-endian. For example, 0x12 and 0x34 give 18 * 256 + 52 =
 			// 4660, and the top value is 65535.
-			uint speed = (uint)(highByte * 256 + lowByte);
-			this.double_0 = (double)speed;
-			this.method_22(this.label_271, string.Format(this.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
+			this.speed = highByte * 256 + lowByte;
+			this.SetControlText(this.label_271, string.Format(this.getString_0(107388722), this.speed));
+			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			// Half-unit scale, so a raw 91 gives 45.5.
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_269, string.Format(this.getString_0(107388741), this.double_2));
-			this.method_22(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
+			this.SetControlText(this.label_269, string.Format(this.getString_0(107388741), this.double_2));
+			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			// Raw * 5 / 256, so a raw 128 gives 2.5, and the largest raw 255 gives about 4.98,
 			// never a full 5.0.
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_268, string.Format(this.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(this.getString_0(107388748), voltage));
+			this.SetControlText(this.label_268, string.Format(this.getString_0(107388707), voltage));
+			this.SetControlText(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 13) ? data[13] : (byte)0;
 			// A raw 255 in byte 13 makes it read byte 9 instead.
 			if (temperatureRaw == byte.MaxValue)
 			{
 				byte fallbackTemperature = (data.Length > 9) ? data[9] : (byte)0;
 				// Offset of -40, so a raw 120 gives 80 and the range is -40 to 215.
-				this.double_5 = (double)((int)fallbackTemperature - 40);
-				this.method_22(this.label_266, string.Format(this.getString_0(107388658), this.double_5));
-				this.method_22(this.label_284, string.Format(this.getString_0(107388688), this.double_5));
+				this.temperature = (double)((int)fallbackTemperature - 40);
+				this.SetControlText(this.label_266, string.Format(this.getString_0(107388658), this.temperature));
+				this.SetControlText(this.label_284, string.Format(this.getString_0(107388688), this.temperature));
 			}
 			else
 			{
-				this.double_5 = (double)((int)temperatureRaw - 40);
-				this.method_22(this.label_266, string.Format(this.getString_0(107388658), this.double_5));
-				this.method_22(this.label_284, string.Format(this.getString_0(107388688), this.double_5));
+				this.temperature = (double)((int)temperatureRaw - 40);
+				this.SetControlText(this.label_266, string.Format(this.getString_0(107388658), this.temperature));
+				this.SetControlText(this.label_284, string.Format(this.getString_0(107388688), this.temperature));
 			}
 			byte sensorRaw = (data.Length > 12) ? data[12] : (byte)0;
 			// A raw 255 in byte 12 makes it read byte 8 instead, with the same 5/256 scale.
@@ -278,231 +277,228 @@ namespace ns0
 			{
 				int fallbackRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 				double fallbackVoltage = (double)fallbackRaw * 5.0 / 256.0;
-				this.method_22(this.label_265, string.Format(this.getString_0(107388673), fallbackVoltage));
-				this.method_22(this.label_281, string.Format(this.getString_0(107388624), fallbackVoltage));
+				this.SetControlText(this.label_265, string.Format(this.getString_0(107388673), fallbackVoltage));
+				this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), fallbackVoltage));
 			}
 			else
 			{
 				double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-				this.method_22(this.label_265, string.Format(this.getString_0(107388673), sensorVoltage));
-				this.method_22(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
+				this.SetControlText(this.label_265, string.Format(this.getString_0(107388673), sensorVoltage));
+				this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
 			}
 			byte tenthRaw = (data.Length > 14) ? data[14] : (byte)0;
 			// Tenth-unit scale, so a raw 123 gives 12.3.
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_262, string.Format(this.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
+			this.SetControlText(this.label_262, string.Format(this.getString_0(107388673), this.double_3));
+			this.SetControlText(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
 			// Bytes 15 and 16 are read big-endian and divided by 200. For example, 0x01 and 0x90
 			// give 400 and then 2.0.
 			uint combined = (uint)((((data.Length > 15) ? ((uint)data[15]) : 0U) << 8) | ((data.Length > 16) ? ((uint)data[16]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_257, string.Format(this.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_257, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
-			this.double_4 = advanceRaw / 2.0 - 64.0;
-			this.method_22(this.label_260, string.Format(this.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
+			this.advance = advanceRaw / 2.0 - 64.0;
+			this.SetControlText(this.label_260, string.Format(this.getString_0(107388688), this.advance));
+			this.SetControlText(this.label_277, string.Format(this.getString_0(107388688), this.advance));
 			double code = (double)((data.Length > 18) ? ((int)data[18]) : 0);
 			// Codes 128 and 103 share one text. Code 121 and every other code up to 128 share
 			// another.
 			if (code == 128.0 || code == 103.0)
 			{
-				this.method_22(this.label_230, this.getString_0(107388615));
+				this.SetControlText(this.label_230, this.getString_0(107388615));
 			}
 			else if (code == 102.0)
 			{
-				this.method_22(this.label_230, this.getString_0(107388642));
+				this.SetControlText(this.label_230, this.getString_0(107388642));
 			}
 			else if (code == 60.0)
 			{
-				this.method_22(this.label_230, this.getString_0(107388637));
+				this.SetControlText(this.label_230, this.getString_0(107388637));
 			}
 			else if (code == 89.0)
 			{
-				this.method_22(this.label_230, this.getString_0(107388632));
+				this.SetControlText(this.label_230, this.getString_0(107388632));
 			}
 			else if (code == 121.0)
 			{
-				this.method_22(this.label_230, this.getString_0(107388595));
+				this.SetControlText(this.label_230, this.getString_0(107388595));
 			}
 			else if (code <= 128.0)
 			{
-				this.method_22(this.label_230, this.getString_0(107388595));
+				this.SetControlText(this.label_230, this.getString_0(107388595));
 			}
 			double codeValue = 0.0 + code;
-			this.method_22(this.label_233, string.Format(this.getString_0(107388590), codeValue));
+			this.SetControlText(this.label_233, string.Format(this.getString_0(107388590), codeValue));
 			if (codeValue > 128.0)
 			{
-				this.method_22(this.label_233, this.getString_0(107388776));
+				this.SetControlText(this.label_233, this.getString_0(107388776));
 			}
 			else
 			{
-				this.method_22(this.label_233, this.getString_0(107388803));
+				this.SetControlText(this.label_233, this.getString_0(107388803));
 			}
 			// Byte 19 is shown unscaled.
 			double counter = (double)((data.Length > 19) ? ((int)data[19]) : 0);
-			this.method_22(this.label_251, string.Format(this.getString_0(107388722), counter));
+			this.SetControlText(this.label_251, string.Format(this.getString_0(107388722), counter));
 		}
 
 		/// <summary>
-		/// This has the same conversions as method_28 but a different byte layout. Byte 9 gives the
+		/// This has the same conversions as Decode10 but a different byte layout. Byte 9 gives the
 		/// temperature with no 255 fallback, byte 8 gives the sensor voltage, and bytes 10 to 13
 		/// add more readings. The tenth-scale value is at 16, the big-endian pair at 18 and 19, the
 		/// advance at 20 and the counter at 17.
 		/// </summary>
-		private void method_29(byte[] data)
+		private void Decode11(byte[] data)
 		{
 			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
-			uint speed = (uint)(highByte * 256 + lowByte);
-			this.double_0 = (double)speed;
-			this.method_22(this.label_170, string.Format(this.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
+			this.speed = highByte * 256 + lowByte;
+			this.SetControlText(this.label_170, string.Format(this.getString_0(107388722), this.speed));
+			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_168, string.Format(this.getString_0(107388741), this.double_2));
-			this.method_22(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
+			this.SetControlText(this.label_168, string.Format(this.getString_0(107388741), this.double_2));
+			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_167, string.Format(this.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(this.getString_0(107388748), voltage));
+			this.SetControlText(this.label_167, string.Format(this.getString_0(107388707), voltage));
+			this.SetControlText(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
-			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_165, string.Format(this.getString_0(107388658), this.double_5));
-			this.method_22(this.label_284, string.Format(this.getString_0(107388658), this.double_5));
+			this.temperature = (double)((int)temperatureRaw - 40);
+			this.SetControlText(this.label_165, string.Format(this.getString_0(107388658), this.temperature));
+			this.SetControlText(this.label_284, string.Format(this.getString_0(107388658), this.temperature));
 			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_164, string.Format(this.getString_0(107388673), sensorVoltage));
-			this.method_22(this.label_281, string.Format(this.getString_0(107388688), sensorVoltage));
+			this.SetControlText(this.label_164, string.Format(this.getString_0(107388673), sensorVoltage));
+			this.SetControlText(this.label_281, string.Format(this.getString_0(107388688), sensorVoltage));
 			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_149, string.Format(this.getString_0(107388673), secondSensorVoltage));
+			this.SetControlText(this.label_149, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			// Offset of -40, as with the first temperature, so a raw 0 gives -40.
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_150, string.Format(this.getString_0(107388658), secondTemperature));
+			this.SetControlText(this.label_150, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_152, string.Format(this.getString_0(107388688), thirdSensorVoltage));
+			this.SetControlText(this.label_152, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			// Byte 13 is shown as its raw value, from 0 to 255.
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_153, string.Format(this.getString_0(107388748), plainValue));
+			this.SetControlText(this.label_153, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 16) ? data[16] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_161, string.Format(this.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
+			this.SetControlText(this.label_161, string.Format(this.getString_0(107388673), this.double_3));
+			this.SetControlText(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
 			uint combined = (uint)((((data.Length > 18) ? ((uint)data[18]) : 0U) << 8) | ((data.Length > 19) ? ((uint)data[19]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_156, string.Format(this.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_156, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
-			this.double_4 = advanceRaw / 2.0 - 64.0;
-			this.method_22(this.label_159, string.Format(this.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
+			this.advance = advanceRaw / 2.0 - 64.0;
+			this.SetControlText(this.label_159, string.Format(this.getString_0(107388688), this.advance));
+			this.SetControlText(this.label_277, string.Format(this.getString_0(107388688), this.advance));
 			double counter = (double)((data.Length > 17) ? ((int)data[17]) : 0);
-			this.method_22(this.label_129, string.Format(this.getString_0(107388722), counter));
+			this.SetControlText(this.label_129, string.Format(this.getString_0(107388722), counter));
 		}
 
 		/// <summary>
-		/// This uses the same byte layout as method_29 but writes only its own labels. It leaves
-		/// the shared labels 275 to 284 untouched, though it still overwrites the double_ fields.
+		/// This uses the same byte layout as Decode11 but writes only its own labels. It leaves
+		/// the shared labels 275 to 284 untouched, though it still overwrites the value fields.
 		/// </summary>
-		private void method_30(byte[] data)
+		private void Decode13(byte[] data)
 		{
 			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
-			uint speed = (uint)(highByte * 256 + lowByte);
-			this.double_0 = (double)speed;
-			this.method_22(this.label_81, string.Format(this.getString_0(107388722), this.double_0));
+			this.speed = highByte * 256 + lowByte;
+			this.SetControlText(this.label_81, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_79, string.Format(this.getString_0(107388741), this.double_2));
+			this.SetControlText(this.label_79, string.Format(this.getString_0(107388741), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_78, string.Format(this.getString_0(107388707), voltage));
+			this.SetControlText(this.label_78, string.Format(this.getString_0(107388707), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
-			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_76, string.Format(this.getString_0(107388658), this.double_5));
+			this.temperature = (double)((int)temperatureRaw - 40);
+			this.SetControlText(this.label_76, string.Format(this.getString_0(107388658), this.temperature));
 			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_75, string.Format(this.getString_0(107388673), sensorVoltage));
+			this.SetControlText(this.label_75, string.Format(this.getString_0(107388673), sensorVoltage));
 			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_60, string.Format(this.getString_0(107388673), secondSensorVoltage));
+			this.SetControlText(this.label_60, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_61, string.Format(this.getString_0(107388658), secondTemperature));
+			this.SetControlText(this.label_61, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_63, string.Format(this.getString_0(107388688), thirdSensorVoltage));
+			this.SetControlText(this.label_63, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_64, string.Format(this.getString_0(107388748), plainValue));
+			this.SetControlText(this.label_64, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 16) ? data[16] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_72, string.Format(this.getString_0(107388673), this.double_3));
+			this.SetControlText(this.label_72, string.Format(this.getString_0(107388673), this.double_3));
 			uint combined = (uint)((((data.Length > 18) ? ((uint)data[18]) : 0U) << 8) | ((data.Length > 19) ? ((uint)data[19]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_67, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_67, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
-			this.double_4 = advanceRaw / 2.0 - 64.0;
-			this.method_22(this.label_70, string.Format(this.getString_0(107388688), this.double_4));
+			this.advance = advanceRaw / 2.0 - 64.0;
+			this.SetControlText(this.label_70, string.Format(this.getString_0(107388688), this.advance));
 		}
 
 		/// <summary>
-		/// This matches method_29 for bytes 4 to 13. The tenth-scale value, the big-endian pair and
-		/// the advance sit at 14, 15 to 16 and 17, the same as in method_28, and this method shows
+		/// This matches Decode11 for bytes 4 to 13. The tenth-scale value, the big-endian pair and
+		/// the advance sit at 14, 15 to 16 and 17, the same as in Decode10, and this method shows
 		/// no counter.
 		/// </summary>
-		private void method_31(byte[] data)
+		private void Decode16(byte[] data)
 		{
 			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
-			uint speed = (uint)(highByte * 256 + lowByte);
-			this.double_0 = (double)speed;
-			this.method_22(this.label_121, string.Format(this.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
+			this.speed = highByte * 256 + lowByte;
+			this.SetControlText(this.label_121, string.Format(this.getString_0(107388722), this.speed));
+			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			this.double_2 = (double)halfRaw / 2.0;
-			this.method_22(this.label_119, string.Format(this.getString_0(107388741), this.double_2));
-			this.method_22(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
+			this.SetControlText(this.label_119, string.Format(this.getString_0(107388741), this.double_2));
+			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
 			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_118, string.Format(this.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(this.getString_0(107388748), voltage));
+			this.SetControlText(this.label_118, string.Format(this.getString_0(107388707), voltage));
+			this.SetControlText(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
-			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_116, string.Format(this.getString_0(107388658), this.double_5));
-			this.method_22(this.label_284, string.Format(this.getString_0(107388624), this.double_5));
+			this.temperature = (double)((int)temperatureRaw - 40);
+			this.SetControlText(this.label_116, string.Format(this.getString_0(107388658), this.temperature));
+			this.SetControlText(this.label_284, string.Format(this.getString_0(107388624), this.temperature));
 			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_115, string.Format(this.getString_0(107388673), sensorVoltage));
-			this.method_22(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
+			this.SetControlText(this.label_115, string.Format(this.getString_0(107388673), sensorVoltage));
+			this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
 			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_97, string.Format(this.getString_0(107388673), secondSensorVoltage));
+			this.SetControlText(this.label_97, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_98, string.Format(this.getString_0(107388658), secondTemperature));
+			this.SetControlText(this.label_98, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_100, string.Format(this.getString_0(107388688), thirdSensorVoltage));
+			this.SetControlText(this.label_100, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_101, string.Format(this.getString_0(107388748), plainValue));
+			this.SetControlText(this.label_101, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 14) ? data[14] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_109, string.Format(this.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
+			this.SetControlText(this.label_109, string.Format(this.getString_0(107388673), this.double_3));
+			this.SetControlText(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
 			uint combined = (uint)((((data.Length > 15) ? ((uint)data[15]) : 0U) << 8) | ((data.Length > 16) ? ((uint)data[16]) : 0U));
 			double scaled = (double)combined / 200.0;
-			this.method_22(this.label_104, string.Format(this.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_104, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
-			this.double_4 = advanceRaw / 2.0 - 64.0;
-			this.method_22(this.label_107, string.Format(this.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
+			this.advance = advanceRaw / 2.0 - 64.0;
+			this.SetControlText(this.label_107, string.Format(this.getString_0(107388688), this.advance));
+			this.SetControlText(this.label_277, string.Format(this.getString_0(107388688), this.advance));
 		}
 
 		/// <summary>
@@ -510,84 +506,83 @@ namespace ns0
 		/// voltage scale rather than the half scale, and most readings come in pairs on separate
 		/// labels.
 		/// </summary>
-		private void method_32(byte[] data)
+		private void DecodeD1(byte[] data)
 		{
 			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
 			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
-			uint speed = (uint)(highByte * 256 + lowByte);
-			this.double_0 = (double)speed;
-			this.method_22(this.label_225, string.Format(this.getString_0(107388722), this.double_0));
-			this.method_22(this.label_278, string.Format(this.getString_0(107388722), this.double_0));
+			this.speed = highByte * 256 + lowByte;
+			this.SetControlText(this.label_225, string.Format(this.getString_0(107388722), this.speed));
+			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte firstVoltageRaw = (data.Length > 6) ? data[6] : (byte)0;
 			// A raw 64 gives 64 * 5 / 256 = 1.25.
 			this.double_2 = (double)firstVoltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_177, string.Format(this.getString_0(107388673), this.double_2));
+			this.SetControlText(this.label_177, string.Format(this.getString_0(107388673), this.double_2));
 			int voltageRaw = (data.Length > 7) ? ((int)data[7]) : 0;
 			double voltage = (double)voltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_216, string.Format(this.getString_0(107388707), voltage));
-			this.method_22(this.label_275, string.Format(this.getString_0(107388613), voltage));
+			this.SetControlText(this.label_216, string.Format(this.getString_0(107388707), voltage));
+			this.SetControlText(this.label_275, string.Format(this.getString_0(107388613), voltage));
 			int firstHalfRaw = (data.Length > 8) ? ((int)data[8]) : 0;
 			double firstHalf = (double)firstHalfRaw / 2.0;
-			this.method_22(this.label_178, string.Format(this.getString_0(107388741), firstHalf));
-			this.method_22(this.label_276, string.Format(this.getString_0(107388688), firstHalf));
+			this.SetControlText(this.label_178, string.Format(this.getString_0(107388741), firstHalf));
+			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), firstHalf));
 			int secondHalfRaw = (data.Length > 9) ? ((int)data[9]) : 0;
 			double secondHalf = (double)secondHalfRaw / 2.0;
-			this.method_22(this.label_217, string.Format(this.getString_0(107388741), secondHalf));
+			this.SetControlText(this.label_217, string.Format(this.getString_0(107388741), secondHalf));
 			int secondVoltageRaw = (data.Length > 10) ? ((int)data[10]) : 0;
 			double secondVoltage = (double)secondVoltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_222, string.Format(this.getString_0(107388673), secondVoltage));
+			this.SetControlText(this.label_222, string.Format(this.getString_0(107388673), secondVoltage));
 			int thirdVoltageRaw = (data.Length > 11) ? ((int)data[11]) : 0;
 			double thirdVoltage = (double)thirdVoltageRaw * 5.0 / 256.0;
-			this.method_22(this.label_174, string.Format(this.getString_0(107388673), thirdVoltage));
+			this.SetControlText(this.label_174, string.Format(this.getString_0(107388673), thirdVoltage));
 			int thirdHalfRaw = (data.Length > 12) ? ((int)data[12]) : 0;
 			double thirdHalf = (double)thirdHalfRaw / 2.0;
-			this.method_22(this.label_223, string.Format(this.getString_0(107388741), thirdHalf));
+			this.SetControlText(this.label_223, string.Format(this.getString_0(107388741), thirdHalf));
 			int fourthHalfRaw = (data.Length > 13) ? ((int)data[13]) : 0;
 			double fourthHalf = (double)fourthHalfRaw / 2.0;
-			this.method_22(this.label_175, string.Format(this.getString_0(107388741), fourthHalf));
+			this.SetControlText(this.label_175, string.Format(this.getString_0(107388741), fourthHalf));
 			// The temperature is at byte 16 and its sensor at byte 15, which is the reverse of the
 			// order they are read in.
 			byte temperatureRaw = (data.Length > 16) ? data[16] : (byte)0;
-			this.double_5 = (double)((int)temperatureRaw - 40);
-			this.method_22(this.label_220, string.Format(this.getString_0(107388658), this.double_5));
-			this.method_22(this.label_284, string.Format(this.getString_0(107388688), this.double_5));
+			this.temperature = (double)((int)temperatureRaw - 40);
+			this.SetControlText(this.label_220, string.Format(this.getString_0(107388658), this.temperature));
+			this.SetControlText(this.label_284, string.Format(this.getString_0(107388688), this.temperature));
 			int sensorRaw = (data.Length > 15) ? ((int)data[15]) : 0;
 			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_219, string.Format(this.getString_0(107388673), sensorVoltage));
-			this.method_22(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
+			this.SetControlText(this.label_219, string.Format(this.getString_0(107388673), sensorVoltage));
+			this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
 			int secondSensorRaw = (data.Length > 17) ? ((int)data[17]) : 0;
 			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_198, string.Format(this.getString_0(107388673), secondSensorVoltage));
+			this.SetControlText(this.label_198, string.Format(this.getString_0(107388673), secondSensorVoltage));
 			int secondTemperatureRaw = (data.Length > 18) ? ((int)data[18]) : 0;
 			double secondTemperature = (double)(secondTemperatureRaw - 40);
-			this.method_22(this.label_199, string.Format(this.getString_0(107388658), secondTemperature));
+			this.SetControlText(this.label_199, string.Format(this.getString_0(107388658), secondTemperature));
 			int thirdSensorRaw = (data.Length > 19) ? ((int)data[19]) : 0;
 			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
-			this.method_22(this.label_204, string.Format(this.getString_0(107388688), thirdSensorVoltage));
+			this.SetControlText(this.label_204, string.Format(this.getString_0(107388688), thirdSensorVoltage));
 			int plainRaw = (data.Length > 20) ? ((int)data[20]) : 0;
 			double plainValue = (double)plainRaw;
-			this.method_22(this.label_205, string.Format(this.getString_0(107388748), plainValue));
+			this.SetControlText(this.label_205, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 23) ? data[23] : (byte)0;
 			this.double_3 = (double)tenthRaw / 10.0;
-			this.method_22(this.label_213, string.Format(this.getString_0(107388673), this.double_3));
-			this.method_22(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
+			this.SetControlText(this.label_213, string.Format(this.getString_0(107388673), this.double_3));
+			this.SetControlText(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
 			// Only byte 25 is divided by 200, so the result stays between 0 and 1.275. A raw 200
 			// gives 1.0.
 			int scaledRaw = (data.Length > 25) ? ((int)data[25]) : 0;
 			double scaled = (double)scaledRaw / 200.0;
-			this.method_22(this.label_208, string.Format(this.getString_0(107388748), scaled));
-			this.method_22(this.label_280, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_208, string.Format(this.getString_0(107388748), scaled));
+			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			int advanceHigh = (data.Length > 26) ? ((int)data[26]) : 0;
 			int advanceLow = (data.Length > 27) ? ((int)data[27]) : 0;
 			// Bytes 26 and 27 are read big-endian as a 16-bit value, and then 64 is subtracted.
 			// For example, 0x00 and 0x50 give 80 - 64 = 16, and the range is -64 to 65471.
 			ushort advanceRaw = (ushort)(advanceHigh * 256 + advanceLow);
-			this.double_4 = (double)advanceRaw - 64.0;
-			this.method_22(this.label_211, string.Format(this.getString_0(107388688), this.double_4));
-			this.method_22(this.label_277, string.Format(this.getString_0(107388688), this.double_4));
+			this.advance = (double)advanceRaw - 64.0;
+			this.SetControlText(this.label_211, string.Format(this.getString_0(107388688), this.advance));
+			this.SetControlText(this.label_277, string.Format(this.getString_0(107388688), this.advance));
 			// Byte 24 is shown unscaled.
 			double counter = (double)((data.Length > 24) ? ((int)data[24]) : 0);
-			this.method_22(this.label_202, string.Format(this.getString_0(107388722), counter));
+			this.SetControlText(this.label_202, string.Format(this.getString_0(107388722), counter));
 		}
 
 		private void label_135_Click(object sender, EventArgs e)
@@ -598,72 +593,72 @@ namespace ns0
 		{
 			this.listBox_0.Visible = false;
 			this.panel_97.Visible = true;
-			if (this.cancellationTokenSource_0 != null)
+			if (this.polling != null)
 			{
-				this.cancellationTokenSource_0.Cancel();
+				this.polling.Cancel();
 			}
-			this.cancellationTokenSource_0 = new CancellationTokenSource();
-			CancellationToken token = this.cancellationTokenSource_0.Token;
+			this.polling = new CancellationTokenSource();
+			CancellationToken token = this.polling.Token;
 			// The device stays open from button_0, so polling starts on it straight away.
-			Task.Run(() => this.method_24(new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], this.label_279, token));
+			Task.Run(() => this.PollLiveData(new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], new byte[256], this.label_279, token));
 		}
 
 		private void button_2_Click(object sender, EventArgs e)
 		{
 			// If polling never started, the field is null and this button does nothing.
-			bool running = this.cancellationTokenSource_0 != null;
+			bool running = this.polling != null;
 			if (running)
 			{
-				this.cancellationTokenSource_0.Cancel();
+				this.polling.Cancel();
 			}
 		}
 
 		private void button_4_Click(object sender, EventArgs e)
 		{
 			this.panel_97.Visible = false;
-			bool running = this.cancellationTokenSource_0 != null;
+			bool running = this.polling != null;
 			if (running)
 			{
-				this.cancellationTokenSource_0.Cancel();
+				this.polling.Cancel();
 			}
 			// Cancel only sets the token, and the polling loop sees it at its next top-of-pass
 			// check. This pause blocks the UI thread for 350 ms before the follow-up calls.
 			Thread.Sleep(350);
 			this.listBox_0.Visible = true;
-			this.method_11();
-			this.method_0();
-			this.method_1();
-			this.method_2();
-			this.method_3();
-			this.method_8();
+			this.ClearList();
+			this.ReadFaultPart1();
+			this.ReadFaultPart2();
+			this.ReadFaultPart3();
+			this.ReadFaultPart4();
+			this.ListFaultCodes();
 		}
 
 		private void button_3_Click(object sender, EventArgs e)
 		{
-			bool running = this.cancellationTokenSource_0 != null;
+			bool running = this.polling != null;
 			if (running)
 			{
-				this.cancellationTokenSource_0.Cancel();
+				this.polling.Cancel();
 			}
 			// The same pattern as the other buttons: cancel, then a fixed pause on the UI thread
 			// before any follow-up call.
 			Thread.Sleep(150);
-			// The method_4, method_5, method_6 sequence runs twice in a row before method_11. Keep
-			// this order and count when changing it.
-			this.method_4();
-			this.method_5();
-			this.method_6();
-			this.method_4();
-			this.method_5();
-			this.method_6();
-			this.method_11();
+			// The SendClearStep1, SendClearStep2, SendClearStep3 sequence runs twice in a row before
+			// ClearList. Keep this order and count when changing it.
+			this.SendClearStep1();
+			this.SendClearStep2();
+			this.SendClearStep3();
+			this.SendClearStep1();
+			this.SendClearStep2();
+			this.SendClearStep3();
+			this.ClearList();
 			Thread.Sleep(150);
 			// After the second pause, these run in the same order that button_4_Click uses.
-			this.method_0();
-			this.method_1();
-			this.method_2();
-			this.method_3();
-			this.method_8();
+			this.ReadFaultPart1();
+			this.ReadFaultPart2();
+			this.ReadFaultPart3();
+			this.ReadFaultPart4();
+			this.ListFaultCodes();
 			// The message box appears only after this one-second wait, so the whole reset sequence
 			// finishes before the user sees it.
 			Thread.Sleep(1000);
@@ -674,10 +669,10 @@ namespace ns0
 		{
 			// The component container is released only on an explicit dispose and not from a
 			// finalizer, and base.Dispose runs in both cases.
-			bool release = disposing && this.icontainer_0 != null;
+			bool release = disposing && this.components != null;
 			if (release)
 			{
-				this.icontainer_0.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -15,42 +15,42 @@ namespace ns0
     internal sealed partial class Form0 : Form
     {
         [NonSerialized]
-        internal SmartAssembly.Delegates.GetString getString_0 = SmartAssembly.Delegates.Ids.smethod_0;
+        internal SmartAssembly.Delegates.GetString getString_0 = SmartAssembly.Delegates.Ids.Number;
 
         /// <summary>
-        /// Device handle opened by method_12. It is static, so every Form0 instance shares one open
-        /// device. On success it stays open after method_12 returns.
+        /// Device handle opened by OpenDevice. It is static, so every Form0 instance shares one
+        /// open device. On success it stays open after OpenDevice returns.
         /// </summary>
-        private static IntPtr intptr_0;
+        private static IntPtr deviceHandle;
 
         private string string_0;
 
 
         /// <summary>
-        /// Empty here. method_9 builds its own lookup table on every call instead of using this
-        /// one.
+        /// Empty here. ListKnownCodes builds its own lookup table on every call instead of using
+        /// this one.
         /// </summary>
         private Dictionary<string, string> dictionary_0 = new Dictionary<string, string>();
 
         /// <summary>
-        /// string_1 to string_4 are the four parts that method_8 joins into string_5 before
-        /// decoding.
+        /// faultPart1 to faultPart4 are the four parts that ListFaultCodes joins into faultCodes
+        /// before decoding.
         /// </summary>
-        private string string_1;
+        private string faultPart1;
 
-        private string string_2;
+        private string faultPart2;
 
-        private string string_3;
+        private string faultPart3;
 
-        private string string_4;
+        private string faultPart4;
 
-        private string string_5;
+        private string faultCodes;
 
         /// <summary>
-        /// Number for the next list entry. It starts at 1 and method_10 increments it after each
+        /// Number for the next list entry. It starts at 1 and AddEntry increments it after each
         /// use.
         /// </summary>
-        private int int_0 = 1;
+        private int entryNumber = 1;
 
         private bool bool_0 = false;
 
@@ -61,9 +61,9 @@ namespace ns0
         /// </summary>
         private string string_7;
 
-        private CancellationTokenSource cancellationTokenSource_0;
+        private CancellationTokenSource polling;
 
-        private double double_0;
+        private double speed;
 
         private double double_1;
 
@@ -71,11 +71,11 @@ namespace ns0
 
         private double double_3;
 
-        private double double_4;
+        private double advance;
 
-        private double double_5;
+        private double temperature;
 
-        private IContainer icontainer_0;
+        private IContainer components;
         private Button button_0;
         private Panel panel_0;
         private Panel panel_1;
@@ -480,112 +480,115 @@ namespace ns0
         public Form0()
         {
             string_0 = getString_0(107397031);
-            string_1 = getString_0(107397030);
-            string_2 = getString_0(107397030);
-            string_3 = getString_0(107397030);
-            string_4 = getString_0(107397030);
-            string_5 = getString_0(107397030);
+            faultPart1 = getString_0(107397030);
+            faultPart2 = getString_0(107397030);
+            faultPart3 = getString_0(107397030);
+            faultPart4 = getString_0(107397030);
+            faultCodes = getString_0(107397030);
             string_7 = getString_0(107397057);
-            // listBox_0 must exist by the time method_33 returns, or the lines below throw
-            // NullReferenceException.
-            method_33();
+            // listBox_0 must exist by the time InitializeComponent returns, or the lines below
+            // throw NullReferenceException.
+            InitializeComponent();
             listBox_0.Visible = false;
             // In owner-draw mode the control paints nothing itself, so items show only through
             // listBox_0_DrawItem.
             listBox_0.DrawMode = DrawMode.OwnerDrawFixed;
             listBox_0.DrawItem += listBox_0_DrawItem;
         }
-        private void method_0()
+        private void ReadFaultPart1()
         {
             // Reads part 1 of the stored codes: 0x72+0x05+0x71+0x01 = 0xE9, and 0xE9+0x17 = 0x100.
             // The part is the reply's data bytes as hex, between the header and the checksum, or ""
             // when there is no valid reply.
-            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x01, 0x17 };
-            byte[] byte_1 = new byte[256];
-            uint uint_0 = 0u;
-            string_1 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+            byte[] request = new byte[5] { 0x72, 0x05, 0x71, 0x01, 0x17 };
+            byte[] reply = new byte[256];
+            uint length = 0u;
+            faultPart1 = SendFrame(request, request.Length, ref reply, ref length, 0) ? BitConverter.ToString(reply, 4, Math.Max(reply[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
         }
 
-        private void method_1()
+        private void ReadFaultPart2()
         {
-            // Part 2, in the layout of method_0: 0x72+0x05+0x71+0x02 = 0xEA, and 0xEA+0x16 = 0x100.
-            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x02, 0x16 };
-            byte[] byte_1 = new byte[256];
-            uint uint_0 = 0u;
-            string_2 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+            // Part 2, in the layout of ReadFaultPart1: 0x72+0x05+0x71+0x02 = 0xEA, and
+            // 0xEA+0x16 = 0x100.
+            byte[] request = new byte[5] { 0x72, 0x05, 0x71, 0x02, 0x16 };
+            byte[] reply = new byte[256];
+            uint length = 0u;
+            faultPart2 = SendFrame(request, request.Length, ref reply, ref length, 0) ? BitConverter.ToString(reply, 4, Math.Max(reply[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
         }
 
-        private void method_2()
+        private void ReadFaultPart3()
         {
-            // Part 3, in the layout of method_0: 0x72+0x05+0x71+0x03 = 0xEB, and 0xEB+0x15 = 0x100.
-            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x03, 0x15 };
-            byte[] byte_1 = new byte[256];
-            uint uint_0 = 0u;
-            string_3 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+            // Part 3, in the layout of ReadFaultPart1: 0x72+0x05+0x71+0x03 = 0xEB, and
+            // 0xEB+0x15 = 0x100.
+            byte[] request = new byte[5] { 0x72, 0x05, 0x71, 0x03, 0x15 };
+            byte[] reply = new byte[256];
+            uint length = 0u;
+            faultPart3 = SendFrame(request, request.Length, ref reply, ref length, 0) ? BitConverter.ToString(reply, 4, Math.Max(reply[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
         }
 
-        private void method_3()
+        private void ReadFaultPart4()
         {
-            // Part 4, in the layout of method_0: 0x72+0x05+0x71+0x04 = 0xEC, and 0xEC+0x14 = 0x100.
-            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x71, 0x04, 0x14 };
-            byte[] byte_1 = new byte[256];
-            uint uint_0 = 0u;
-            string_4 = method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0) ? BitConverter.ToString(byte_1, 4, Math.Max(byte_1[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
+            // Part 4, in the layout of ReadFaultPart1: 0x72+0x05+0x71+0x04 = 0xEC, and
+            // 0xEC+0x14 = 0x100.
+            byte[] request = new byte[5] { 0x72, 0x05, 0x71, 0x04, 0x14 };
+            byte[] reply = new byte[256];
+            uint length = 0u;
+            faultPart4 = SendFrame(request, request.Length, ref reply, ref length, 0) ? BitConverter.ToString(reply, 4, Math.Max(reply[1] - 5, 0)).Replace(getString_0(107397030), getString_0(107397031)) : "";
         }
 
-        private void method_4()
+        private void SendClearStep1()
         {
             // Byte 1 (0x05) equals the frame length. The last byte brings the byte sum to zero mod
             // 256: 0x72+0x05+0x60+0x01 = 0xD8, and 0xD8+0x28 = 0x100.
-            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x60, 0x01, 0x28 };
-            // Receive buffer for method_15. uint_0 is passed by ref alongside it.
-            byte[] byte_1 = new byte[256];
-            uint uint_0 = 0u;
-            method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0);
-            BitConverter.ToString(byte_1).Replace(getString_0(107397030), getString_0(107397031));
+            byte[] request = new byte[5] { 0x72, 0x05, 0x60, 0x01, 0x28 };
+            // Receive buffer for SendFrame. length is passed by ref alongside it.
+            byte[] reply = new byte[256];
+            uint length = 0u;
+            SendFrame(request, request.Length, ref reply, ref length, 0);
+            BitConverter.ToString(reply).Replace(getString_0(107397030), getString_0(107397031));
         }
 
-        private void method_5()
+        private void SendClearStep2()
         {
-            // This frame uses the same layout as method_4. 0x72+0x05+0x60+0x03 = 0xDA, and adding
-            // 0x26 gives 0x100.
-            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x60, 0x03, 0x26 };
-            byte[] byte_1 = new byte[256];
-            uint uint_0 = 0u;
-            method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0);
-            BitConverter.ToString(byte_1).Replace(getString_0(107397030), getString_0(107397031));
+            // This frame uses the same layout as SendClearStep1. 0x72+0x05+0x60+0x03 = 0xDA, and
+            // adding 0x26 gives 0x100.
+            byte[] request = new byte[5] { 0x72, 0x05, 0x60, 0x03, 0x26 };
+            byte[] reply = new byte[256];
+            uint length = 0u;
+            SendFrame(request, request.Length, ref reply, ref length, 0);
+            BitConverter.ToString(reply).Replace(getString_0(107397030), getString_0(107397031));
         }
 
-        private void method_6()
+        private void SendClearStep3()
         {
             // This frame uses the same layout. 0x72+0x05+0x00+0xF0 = 0x167, and adding 0x99 gives
             // 0x200, which is zero mod 256.
-            byte[] byte_0 = new byte[5] { 0x72, 0x05, 0x00, (byte)240, 0x99 };
-            byte[] byte_1 = new byte[256];
-            uint uint_0 = 0u;
-            method_15(byte_0, byte_0.Length, ref byte_1, ref uint_0, 0);
-            BitConverter.ToString(byte_1).Replace(getString_0(107397030), getString_0(107397031));
+            byte[] request = new byte[5] { 0x72, 0x05, 0x00, (byte)240, 0x99 };
+            byte[] reply = new byte[256];
+            uint length = 0u;
+            SendFrame(request, request.Length, ref reply, ref length, 0);
+            BitConverter.ToString(reply).Replace(getString_0(107397030), getString_0(107397031));
         }
 
 
         /// <summary>
-        /// Joins four parts with one separator. method_9 splits on the same string id, so both must
-        /// change together or nothing will match.
+        /// Joins four parts with one separator. ListKnownCodes splits on the same string id, so
+        /// both must change together or nothing will match.
         /// </summary>
-        private void method_7(ref string string_8, string string_9, string string_10, string string_11, string string_12)
+        private void JoinParts(ref string joined, string part1, string part2, string part3, string part4)
         {
-            string_8 = string_9 + getString_0(107397483) + string_10 + getString_0(107397483) + string_11 + getString_0(107397483) + string_12;
+            joined = part1 + getString_0(107397483) + part2 + getString_0(107397483) + part3 + getString_0(107397483) + part4;
         }
-        private void method_8()
+        private void ListFaultCodes()
         {
-            // string_5 is overwritten on each call. Parts left empty still add a separator, so the
-            // field count stays at four.
-            method_7(ref string_5, string_1, string_2, string_3, string_4);
-            Console.WriteLine(string_5);
-            method_9(string_5);
+            // faultCodes is overwritten on each call. Parts left empty still add a separator, so
+            // the field count stays at four.
+            JoinParts(ref faultCodes, faultPart1, faultPart2, faultPart3, faultPart4);
+            Console.WriteLine(faultCodes);
+            ListKnownCodes(faultCodes);
             // Numbering resets only after the batch is listed. The current batch therefore relies
-            // on int_0 already being 1, and the next batch starts at 1 again.
-            int_0 = 1;
+            // on entryNumber already being 1, and the next batch starts at 1 again.
+            entryNumber = 1;
             bool_0 = false;
         }
         /// <summary>
@@ -593,11 +596,11 @@ namespace ns0
         /// Unknown pieces are skipped without any message. A piece that appears twice is listed
         /// twice.
         /// </summary>
-        private void method_9(string string_8)
+        private void ListKnownCodes(string joined)
         {
             // Keys must be unique, because the collection initializer calls Add and a duplicate
             // key throws ArgumentException on every call. Values may repeat.
-            Dictionary<string, string> dictionary_ = new Dictionary<string, string>
+            Dictionary<string, string> codes = new Dictionary<string, string>
             {
                 {getString_0(107397478),getString_0(107397505)},
                 {getString_0(107397464), getString_0(107397427)},
@@ -640,26 +643,26 @@ namespace ns0
             };
             // StringSplitOptions.None keeps empty fields, and they are looked up like any other
             // piece.
-            string[] array = string_8.Split(new string[] { getString_0(107397483) }, StringSplitOptions.None);
-            foreach (string text in array)
+            string[] pieces = joined.Split(new string[] { getString_0(107397483) }, StringSplitOptions.None);
+            foreach (string piece in pieces)
             {
-                if (dictionary_.TryGetValue(text, out var value))
+                if (codes.TryGetValue(piece, out var description))
                 {
-                    method_10(value);
+                    AddEntry(description);
                 }
             }
         }
-        private void method_10(string string_8)
+        private void AddEntry(string description)
         {
             // Post-increment gives the first entry the number 1 and the next one 2. The number is
             // passed before the description.
-            string text = string.Format(getString_0(107395129), int_0++, string_8);
-            listBox_0.Items.Add(text);
+            string entry = string.Format(getString_0(107395129), entryNumber++, description);
+            listBox_0.Items.Add(entry);
             listBox_0.DrawMode = DrawMode.OwnerDrawFixed;
         }
-        private void method_11()
+        private void ClearList()
         {
-            // int_0 is not reset here. It is reset only at the end of method_8.
+            // entryNumber is not reset here. It is reset only at the end of ListFaultCodes.
             listBox_0.Items.Clear();
             bool_0 = false;
             // Forces the owner-drawn list to repaint right away.
@@ -678,94 +681,94 @@ namespace ns0
 
         private void button_0_Click(object sender, EventArgs e)
         {
-            method_23();
+            IdentifyEcu();
         }
 
         /// <summary>
         /// Opens the first device, configures it and sends the wake-up pulse. Every step returns
         /// false after closing the handle if its status is nonzero. On true, the handle stays open
-        /// in intptr_0.
+        /// in deviceHandle.
         /// </summary>
-        private bool method_12()
+        private bool OpenDevice()
         {
-            byte[] byte_0 = new byte[1];
-            byte[] dwBuffer = new byte[1] { 1 };
-            uint lpdwBytesWritten = 0u;
-            if (Class5.FT_Open(0u, ref intptr_0) > 0)
+            byte[] lineLow = new byte[1];
+            byte[] lineHigh = new byte[1] { 1 };
+            uint written = 0u;
+            if (Ftd2xx.FT_Open(0u, ref deviceHandle) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // Mask 3 purges both the receive and transmit buffers (1 | 2), so no stale bytes are
             // left before setup.
-            if (Class5.FT_Purge(intptr_0, 3u) > 0)
+            if (Ftd2xx.FT_Purge(deviceHandle, 3u) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
-            if (Class5.FT_SetBitMode(intptr_0, 0, 0) > 0)
+            if (Ftd2xx.FT_SetBitMode(deviceHandle, 0, 0) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // 8 data bits, 1 stop bit, no parity.
-            if (Class5.FT_SetDataCharacteristics(intptr_0, 8, 0, 0) > 0)
+            if (Ftd2xx.FT_SetDataCharacteristics(deviceHandle, 8, 0, 0) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
-            if (Class5.FT_SetBaudRate(intptr_0, 10400u) > 0)
+            if (Ftd2xx.FT_SetBaudRate(deviceHandle, 10400u) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // 50 ms read timeout. 0 sets no write timeout.
-            if (Class5.FT_SetTimeouts(intptr_0, 50u, 0u) > 0)
+            if (Ftd2xx.FT_SetTimeouts(deviceHandle, 50u, 0u) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
-            if (Class5.FT_SetLatencyTimer(intptr_0, 8) > 0)
+            if (Ftd2xx.FT_SetLatencyTimer(deviceHandle, 8) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // Bit-bang mode with only bit 0 as an output. The next two writes drive that line
             // directly instead of sending serial bytes.
-            if (Class5.FT_SetBitMode(intptr_0, 1, 1) > 0)
+            if (Ftd2xx.FT_SetBitMode(deviceHandle, 1, 1) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // Drives the line low. The 70 ms sleep that follows sets the length of the low pulse,
             // so changing it changes the wake-up timing.
-            if (Class5.FT_Write(intptr_0, byte_0, (uint)byte_0.Length, ref lpdwBytesWritten) > 0)
+            if (Ftd2xx.FT_Write(deviceHandle, lineLow, (uint)lineLow.Length, ref written) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             Thread.Sleep(70);
             // Releases the line high to end the pulse.
-            if (Class5.FT_Write(intptr_0, dwBuffer, (uint)dwBuffer.Length, ref lpdwBytesWritten) > 0)
+            if (Ftd2xx.FT_Write(deviceHandle, lineHigh, (uint)lineHigh.Length, ref written) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // Back to normal serial mode. The baud rate is set again after leaving bit-bang mode.
-            if (Class5.FT_SetBitMode(intptr_0, 0, 0) > 0)
+            if (Ftd2xx.FT_SetBitMode(deviceHandle, 0, 0) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
-            if (Class5.FT_SetBaudRate(intptr_0, 10400u) > 0)
+            if (Ftd2xx.FT_SetBaudRate(deviceHandle, 10400u) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // Clears any bytes picked up during the pulse.
-            if (Class5.FT_Purge(intptr_0, 3u) > 0)
+            if (Ftd2xx.FT_Purge(deviceHandle, 3u) > 0)
             {
-                Class5.FT_Close(intptr_0);
+                Ftd2xx.FT_Close(deviceHandle);
                 return false;
             }
             // Waits 130 ms before the first request may be sent.
@@ -774,49 +777,50 @@ namespace ns0
         }
 
         /// <summary>
-        /// The byte at index int_1 - 1 is the expected value. int_1 must be between 1 and
-        /// byte_0.Length, and an int_1 of 0 throws IndexOutOfRangeException.
+        /// The byte at index length - 1 is the expected value. length must be between 1 and
+        /// frame.Length, and a length of 0 throws IndexOutOfRangeException.
         /// </summary>
-        private bool method_13(byte[] byte_0, int int_1)
+        private bool ChecksumHolds(byte[] frame, int length)
         {
-            return method_14(byte_0, int_1 - 1, 0) == byte_0[int_1 - 1];
+            return Checksum(frame, length - 1, 0) == frame[length - 1];
         }
 
         /// <summary>
-        /// The checksum of int_1 bytes from index int_2: the byte that brings their sum to zero
+        /// The checksum of count bytes from index start: the byte that brings their sum to zero
         /// mod 256.
         /// </summary>
-        private byte method_14(byte[] byte_0, int int_1, int int_2)
+        private byte Checksum(byte[] frame, int count, int start)
         {
-            int num = 0;
-            for (int i = int_2; i < int_2 + int_1; i++)
+            int sum = 0;
+            for (int i = start; i < start + count; i++)
             {
-                num += byte_0[i];
+                sum += frame[i];
             }
-            return (byte)(0 - num);
+            return (byte)(0 - sum);
         }
 
         /// <summary>
-        /// Sends the first int_1 bytes of byte_0, waits int_2 ms and reads what came back. The line
-        /// echoes every byte sent, so the echo is dropped and the reply starts at byte_1[0], with
-        /// uint_0 set to its length. True only for a whole reply whose checksum method_13 accepts.
+        /// Sends the first count bytes of request, waits delay ms and reads what came back. The
+        /// line echoes every byte sent, so the echo is dropped and the reply starts at reply[0],
+        /// with replyLength set to its length. True only for a whole reply whose checksum
+        /// ChecksumHolds accepts.
         /// </summary>
-        private bool method_15(byte[] byte_0, int int_1, ref byte[] byte_1, ref uint uint_0, int int_2)
+        private bool SendFrame(byte[] request, int count, ref byte[] reply, ref uint replyLength, int delay)
         {
-            uint num = 0u;
-            byte[] array = new byte[int_1 + byte_1.Length];
-            if (Class5.FT_Write(intptr_0, byte_0, (uint)int_1, ref num) > 0)
+            uint read = 0u;
+            byte[] received = new byte[count + reply.Length];
+            if (Ftd2xx.FT_Write(deviceHandle, request, (uint)count, ref read) > 0)
             {
                 return false;
             }
-            Thread.Sleep(int_2);
-            if (Class5.FT_Read(intptr_0, array, (uint)array.Length, ref num) > 0 || num < int_1 + 2)
+            Thread.Sleep(delay);
+            if (Ftd2xx.FT_Read(deviceHandle, received, (uint)received.Length, ref read) > 0 || read < count + 2)
             {
                 return false;
             }
-            uint_0 = num - (uint)int_1;
-            Array.Copy(array, int_1, byte_1, 0, uint_0);
-            return byte_1[1] >= 1 && byte_1[1] <= uint_0 && method_13(byte_1, byte_1[1]);
+            replyLength = read - (uint)count;
+            Array.Copy(received, count, reply, 0, replyLength);
+            return reply[1] >= 1 && reply[1] <= replyLength && ChecksumHolds(reply, reply[1]);
         }
 
         private void Form0_Load(object sender, EventArgs e)
@@ -931,27 +935,27 @@ namespace ns0
             // matches only one computed by the same runtime and bitness.
             return string_8.GetHashCode();
         }
-        private delegate void Delegate0(Control control_0, string string_8);
+        private delegate void SetControlTextCallback(Control control, string text);
 
-        private void method_22(Control control_0, string string_8)
+        private void SetControlText(Control control, string text)
         {
             // Sets Text directly on the UI thread. From any other thread it calls back into this
             // method through Invoke.
-            if (!control_0.InvokeRequired)
+            if (!control.InvokeRequired)
             {
                 // Skips controls that are closing, since setting Text on them can throw
                 // ObjectDisposedException.
-                if (!control_0.IsDisposed && !control_0.Disposing)
+                if (!control.IsDisposed && !control.Disposing)
                 {
-                    control_0.Text = string_8;
+                    control.Text = text;
                 }
             }
-            else if (!control_0.IsDisposed && !control_0.Disposing)
+            else if (!control.IsDisposed && !control.Disposing)
             {
-                Delegate0 method = new Delegate0(method_22);
+                SetControlTextCallback method = new SetControlTextCallback(SetControlText);
                 // Invoke is synchronous. The calling thread waits until the UI thread has set the
                 // text.
-                control_0.Invoke(method, control_0, string_8);
+                control.Invoke(method, control, text);
             }
         }
     }

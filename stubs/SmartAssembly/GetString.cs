@@ -6,7 +6,7 @@ namespace SmartAssembly.Delegates
 
     internal static class Ids
     {
-        internal static string smethod_0(int id)
+        internal static string Number(int id)
         {
             return id.ToString();
         }
