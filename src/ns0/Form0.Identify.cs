@@ -2,9 +2,6 @@ namespace ns0;
 
 using System;
 using System.Drawing;
-using System.Management;
-using System.Runtime.CompilerServices;
-using System.Security.Permissions;
 using System.Windows.Forms;
 
 internal sealed partial class Form0 : Form
@@ -73,7 +70,7 @@ internal sealed partial class Form0 : Form
                     // hyphens. For example, bytes 01 AB 00 10 FF give "01-AB-00-10-FF", 14
                     // characters, before Replace runs. Every key compared below must match the
                     // text after Replace, character for character.
-                    identifier = System.BitConverter.ToString(buffer, 5, 5).Replace(getString_0(107397030), getString_0(107397031));
+                    identifier = BitConverter.ToString(buffer, 5, 5).Replace(getString_0(107397030), getString_0(107397031));
                 }
                 // versionRequest is tried first. secondVersionRequest is only sent if this call
                 // fails. Either way the version comes from buffer[6] as left by whichever call

@@ -237,8 +237,8 @@ namespace ns0
 		/// </summary>
 		private void Decode10(byte[] data)
 		{
-			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
-			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
+			int highByte = (data.Length > 4) ? data[4] : 0;
+			int lowByte = (data.Length > 5) ? data[5] : 0;
 			// Bytes 4 and 5 are read big-endian. For example, 0x12 and 0x34 give 18 * 256 + 52 =
 			// 4660, and the top value is 65535.
 			this.speed = highByte * 256 + lowByte;
@@ -246,13 +246,13 @@ namespace ns0
 			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
 			// Half-unit scale, so a raw 91 gives 45.5.
-			this.double_2 = (double)halfRaw / 2.0;
+			this.double_2 = halfRaw / 2.0;
 			this.SetControlText(this.label_269, string.Format(this.getString_0(107388741), this.double_2));
 			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
-			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
+			int voltageRaw = (data.Length > 6) ? data[6] : 0;
 			// Raw * 5 / 256, so a raw 128 gives 2.5, and the largest raw 255 gives about 4.98,
 			// never a full 5.0.
-			double voltage = (double)voltageRaw * 5.0 / 256.0;
+			double voltage = voltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_268, string.Format(this.getString_0(107388707), voltage));
 			this.SetControlText(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 13) ? data[13] : (byte)0;
@@ -261,13 +261,13 @@ namespace ns0
 			{
 				byte fallbackTemperature = (data.Length > 9) ? data[9] : (byte)0;
 				// Offset of -40, so a raw 120 gives 80 and the range is -40 to 215.
-				this.temperature = (double)((int)fallbackTemperature - 40);
+				this.temperature = fallbackTemperature - 40;
 				this.SetControlText(this.label_266, string.Format(this.getString_0(107388658), this.temperature));
 				this.SetControlText(this.label_284, string.Format(this.getString_0(107388688), this.temperature));
 			}
 			else
 			{
-				this.temperature = (double)((int)temperatureRaw - 40);
+				this.temperature = temperatureRaw - 40;
 				this.SetControlText(this.label_266, string.Format(this.getString_0(107388658), this.temperature));
 				this.SetControlText(this.label_284, string.Format(this.getString_0(107388688), this.temperature));
 			}
@@ -275,33 +275,33 @@ namespace ns0
 			// A raw 255 in byte 12 makes it read byte 8 instead, with the same 5/256 scale.
 			if (sensorRaw == byte.MaxValue)
 			{
-				int fallbackRaw = (data.Length > 8) ? ((int)data[8]) : 0;
-				double fallbackVoltage = (double)fallbackRaw * 5.0 / 256.0;
+				int fallbackRaw = (data.Length > 8) ? data[8] : 0;
+				double fallbackVoltage = fallbackRaw * 5.0 / 256.0;
 				this.SetControlText(this.label_265, string.Format(this.getString_0(107388673), fallbackVoltage));
 				this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), fallbackVoltage));
 			}
 			else
 			{
-				double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
+				double sensorVoltage = sensorRaw * 5.0 / 256.0;
 				this.SetControlText(this.label_265, string.Format(this.getString_0(107388673), sensorVoltage));
 				this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
 			}
 			byte tenthRaw = (data.Length > 14) ? data[14] : (byte)0;
 			// Tenth-unit scale, so a raw 123 gives 12.3.
-			this.double_3 = (double)tenthRaw / 10.0;
+			this.double_3 = tenthRaw / 10.0;
 			this.SetControlText(this.label_262, string.Format(this.getString_0(107388673), this.double_3));
 			this.SetControlText(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
 			// Bytes 15 and 16 are read big-endian and divided by 200. For example, 0x01 and 0x90
 			// give 400 and then 2.0.
-			uint combined = (uint)((((data.Length > 15) ? ((uint)data[15]) : 0U) << 8) | ((data.Length > 16) ? ((uint)data[16]) : 0U));
-			double scaled = (double)combined / 200.0;
+			uint combined = (((data.Length > 15) ? data[15] : 0U) << 8) | ((data.Length > 16) ? data[16] : 0U);
+			double scaled = combined / 200.0;
 			this.SetControlText(this.label_257, string.Format(this.getString_0(107388748), scaled));
 			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
 			this.advance = advanceRaw / 2.0 - 64.0;
 			this.SetControlText(this.label_260, string.Format(this.getString_0(107388688), this.advance));
 			this.SetControlText(this.label_277, string.Format(this.getString_0(107388688), this.advance));
-			double code = (double)((data.Length > 18) ? ((int)data[18]) : 0);
+			double code = (data.Length > 18) ? data[18] : 0;
 			// Codes 128 and 103 share one text. Code 121 and every other code up to 128 share
 			// another.
 			if (code == 128.0 || code == 103.0)
@@ -328,9 +328,8 @@ namespace ns0
 			{
 				this.SetControlText(this.label_230, this.getString_0(107388595));
 			}
-			double codeValue = 0.0 + code;
-			this.SetControlText(this.label_233, string.Format(this.getString_0(107388590), codeValue));
-			if (codeValue > 128.0)
+			this.SetControlText(this.label_233, string.Format(this.getString_0(107388590), code));
+			if (code > 128.0)
 			{
 				this.SetControlText(this.label_233, this.getString_0(107388776));
 			}
@@ -339,7 +338,7 @@ namespace ns0
 				this.SetControlText(this.label_233, this.getString_0(107388803));
 			}
 			// Byte 19 is shown unscaled.
-			double counter = (double)((data.Length > 19) ? ((int)data[19]) : 0);
+			double counter = (data.Length > 19) ? data[19] : 0;
 			this.SetControlText(this.label_251, string.Format(this.getString_0(107388722), counter));
 		}
 
@@ -351,54 +350,54 @@ namespace ns0
 		/// </summary>
 		private void Decode11(byte[] data)
 		{
-			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
-			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
+			int highByte = (data.Length > 4) ? data[4] : 0;
+			int lowByte = (data.Length > 5) ? data[5] : 0;
 			this.speed = highByte * 256 + lowByte;
 			this.SetControlText(this.label_170, string.Format(this.getString_0(107388722), this.speed));
 			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
-			this.double_2 = (double)halfRaw / 2.0;
+			this.double_2 = halfRaw / 2.0;
 			this.SetControlText(this.label_168, string.Format(this.getString_0(107388741), this.double_2));
 			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
-			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
-			double voltage = (double)voltageRaw * 5.0 / 256.0;
+			int voltageRaw = (data.Length > 6) ? data[6] : 0;
+			double voltage = voltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_167, string.Format(this.getString_0(107388707), voltage));
 			this.SetControlText(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
-			this.temperature = (double)((int)temperatureRaw - 40);
+			this.temperature = temperatureRaw - 40;
 			this.SetControlText(this.label_165, string.Format(this.getString_0(107388658), this.temperature));
 			this.SetControlText(this.label_284, string.Format(this.getString_0(107388658), this.temperature));
-			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
-			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
+			int sensorRaw = (data.Length > 8) ? data[8] : 0;
+			double sensorVoltage = sensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_164, string.Format(this.getString_0(107388673), sensorVoltage));
 			this.SetControlText(this.label_281, string.Format(this.getString_0(107388688), sensorVoltage));
-			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
-			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
+			int secondSensorRaw = (data.Length > 10) ? data[10] : 0;
+			double secondSensorVoltage = secondSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_149, string.Format(this.getString_0(107388673), secondSensorVoltage));
-			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
+			int secondTemperatureRaw = (data.Length > 11) ? data[11] : 0;
 			// Offset of -40, as with the first temperature, so a raw 0 gives -40.
-			double secondTemperature = (double)(secondTemperatureRaw - 40);
+			double secondTemperature = secondTemperatureRaw - 40;
 			this.SetControlText(this.label_150, string.Format(this.getString_0(107388658), secondTemperature));
-			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
-			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
+			int thirdSensorRaw = (data.Length > 12) ? data[12] : 0;
+			double thirdSensorVoltage = thirdSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_152, string.Format(this.getString_0(107388688), thirdSensorVoltage));
-			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
+			int plainRaw = (data.Length > 13) ? data[13] : 0;
 			// Byte 13 is shown as its raw value, from 0 to 255.
-			double plainValue = (double)plainRaw;
+			double plainValue = plainRaw;
 			this.SetControlText(this.label_153, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 16) ? data[16] : (byte)0;
-			this.double_3 = (double)tenthRaw / 10.0;
+			this.double_3 = tenthRaw / 10.0;
 			this.SetControlText(this.label_161, string.Format(this.getString_0(107388673), this.double_3));
 			this.SetControlText(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
-			uint combined = (uint)((((data.Length > 18) ? ((uint)data[18]) : 0U) << 8) | ((data.Length > 19) ? ((uint)data[19]) : 0U));
-			double scaled = (double)combined / 200.0;
+			uint combined = (((data.Length > 18) ? data[18] : 0U) << 8) | ((data.Length > 19) ? data[19] : 0U);
+			double scaled = combined / 200.0;
 			this.SetControlText(this.label_156, string.Format(this.getString_0(107388748), scaled));
 			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
 			this.advance = advanceRaw / 2.0 - 64.0;
 			this.SetControlText(this.label_159, string.Format(this.getString_0(107388688), this.advance));
 			this.SetControlText(this.label_277, string.Format(this.getString_0(107388688), this.advance));
-			double counter = (double)((data.Length > 17) ? ((int)data[17]) : 0);
+			double counter = (data.Length > 17) ? data[17] : 0;
 			this.SetControlText(this.label_129, string.Format(this.getString_0(107388722), counter));
 		}
 
@@ -408,39 +407,39 @@ namespace ns0
 		/// </summary>
 		private void Decode13(byte[] data)
 		{
-			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
-			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
+			int highByte = (data.Length > 4) ? data[4] : 0;
+			int lowByte = (data.Length > 5) ? data[5] : 0;
 			this.speed = highByte * 256 + lowByte;
 			this.SetControlText(this.label_81, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
-			this.double_2 = (double)halfRaw / 2.0;
+			this.double_2 = halfRaw / 2.0;
 			this.SetControlText(this.label_79, string.Format(this.getString_0(107388741), this.double_2));
-			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
-			double voltage = (double)voltageRaw * 5.0 / 256.0;
+			int voltageRaw = (data.Length > 6) ? data[6] : 0;
+			double voltage = voltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_78, string.Format(this.getString_0(107388707), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
-			this.temperature = (double)((int)temperatureRaw - 40);
+			this.temperature = temperatureRaw - 40;
 			this.SetControlText(this.label_76, string.Format(this.getString_0(107388658), this.temperature));
-			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
-			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
+			int sensorRaw = (data.Length > 8) ? data[8] : 0;
+			double sensorVoltage = sensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_75, string.Format(this.getString_0(107388673), sensorVoltage));
-			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
-			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
+			int secondSensorRaw = (data.Length > 10) ? data[10] : 0;
+			double secondSensorVoltage = secondSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_60, string.Format(this.getString_0(107388673), secondSensorVoltage));
-			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
-			double secondTemperature = (double)(secondTemperatureRaw - 40);
+			int secondTemperatureRaw = (data.Length > 11) ? data[11] : 0;
+			double secondTemperature = secondTemperatureRaw - 40;
 			this.SetControlText(this.label_61, string.Format(this.getString_0(107388658), secondTemperature));
-			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
-			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
+			int thirdSensorRaw = (data.Length > 12) ? data[12] : 0;
+			double thirdSensorVoltage = thirdSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_63, string.Format(this.getString_0(107388688), thirdSensorVoltage));
-			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
-			double plainValue = (double)plainRaw;
+			int plainRaw = (data.Length > 13) ? data[13] : 0;
+			double plainValue = plainRaw;
 			this.SetControlText(this.label_64, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 16) ? data[16] : (byte)0;
-			this.double_3 = (double)tenthRaw / 10.0;
+			this.double_3 = tenthRaw / 10.0;
 			this.SetControlText(this.label_72, string.Format(this.getString_0(107388673), this.double_3));
-			uint combined = (uint)((((data.Length > 18) ? ((uint)data[18]) : 0U) << 8) | ((data.Length > 19) ? ((uint)data[19]) : 0U));
-			double scaled = (double)combined / 200.0;
+			uint combined = (((data.Length > 18) ? data[18] : 0U) << 8) | ((data.Length > 19) ? data[19] : 0U);
+			double scaled = combined / 200.0;
 			this.SetControlText(this.label_67, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 20) ? data[20] : (byte)0;
 			this.advance = advanceRaw / 2.0 - 64.0;
@@ -454,45 +453,45 @@ namespace ns0
 		/// </summary>
 		private void Decode16(byte[] data)
 		{
-			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
-			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
+			int highByte = (data.Length > 4) ? data[4] : 0;
+			int lowByte = (data.Length > 5) ? data[5] : 0;
 			this.speed = highByte * 256 + lowByte;
 			this.SetControlText(this.label_121, string.Format(this.getString_0(107388722), this.speed));
 			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte halfRaw = (data.Length > 7) ? data[7] : (byte)0;
-			this.double_2 = (double)halfRaw / 2.0;
+			this.double_2 = halfRaw / 2.0;
 			this.SetControlText(this.label_119, string.Format(this.getString_0(107388741), this.double_2));
 			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), this.double_2));
-			int voltageRaw = (data.Length > 6) ? ((int)data[6]) : 0;
-			double voltage = (double)voltageRaw * 5.0 / 256.0;
+			int voltageRaw = (data.Length > 6) ? data[6] : 0;
+			double voltage = voltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_118, string.Format(this.getString_0(107388707), voltage));
 			this.SetControlText(this.label_275, string.Format(this.getString_0(107388748), voltage));
 			byte temperatureRaw = (data.Length > 9) ? data[9] : (byte)0;
-			this.temperature = (double)((int)temperatureRaw - 40);
+			this.temperature = temperatureRaw - 40;
 			this.SetControlText(this.label_116, string.Format(this.getString_0(107388658), this.temperature));
 			this.SetControlText(this.label_284, string.Format(this.getString_0(107388624), this.temperature));
-			int sensorRaw = (data.Length > 8) ? ((int)data[8]) : 0;
-			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
+			int sensorRaw = (data.Length > 8) ? data[8] : 0;
+			double sensorVoltage = sensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_115, string.Format(this.getString_0(107388673), sensorVoltage));
 			this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
-			int secondSensorRaw = (data.Length > 10) ? ((int)data[10]) : 0;
-			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
+			int secondSensorRaw = (data.Length > 10) ? data[10] : 0;
+			double secondSensorVoltage = secondSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_97, string.Format(this.getString_0(107388673), secondSensorVoltage));
-			int secondTemperatureRaw = (data.Length > 11) ? ((int)data[11]) : 0;
-			double secondTemperature = (double)(secondTemperatureRaw - 40);
+			int secondTemperatureRaw = (data.Length > 11) ? data[11] : 0;
+			double secondTemperature = secondTemperatureRaw - 40;
 			this.SetControlText(this.label_98, string.Format(this.getString_0(107388658), secondTemperature));
-			int thirdSensorRaw = (data.Length > 12) ? ((int)data[12]) : 0;
-			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
+			int thirdSensorRaw = (data.Length > 12) ? data[12] : 0;
+			double thirdSensorVoltage = thirdSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_100, string.Format(this.getString_0(107388688), thirdSensorVoltage));
-			int plainRaw = (data.Length > 13) ? ((int)data[13]) : 0;
-			double plainValue = (double)plainRaw;
+			int plainRaw = (data.Length > 13) ? data[13] : 0;
+			double plainValue = plainRaw;
 			this.SetControlText(this.label_101, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 14) ? data[14] : (byte)0;
-			this.double_3 = (double)tenthRaw / 10.0;
+			this.double_3 = tenthRaw / 10.0;
 			this.SetControlText(this.label_109, string.Format(this.getString_0(107388673), this.double_3));
 			this.SetControlText(this.label_283, string.Format(this.getString_0(107388688), this.double_3));
-			uint combined = (uint)((((data.Length > 15) ? ((uint)data[15]) : 0U) << 8) | ((data.Length > 16) ? ((uint)data[16]) : 0U));
-			double scaled = (double)combined / 200.0;
+			uint combined = (((data.Length > 15) ? data[15] : 0U) << 8) | ((data.Length > 16) ? data[16] : 0U);
+			double scaled = combined / 200.0;
 			this.SetControlText(this.label_104, string.Format(this.getString_0(107388748), scaled));
 			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
 			byte advanceRaw = (data.Length > 17) ? data[17] : (byte)0;
@@ -508,80 +507,79 @@ namespace ns0
 		/// </summary>
 		private void DecodeD1(byte[] data)
 		{
-			int highByte = (data.Length > 4) ? ((int)data[4]) : 0;
-			int lowByte = (data.Length > 5) ? ((int)data[5]) : 0;
+			int highByte = (data.Length > 4) ? data[4] : 0;
+			int lowByte = (data.Length > 5) ? data[5] : 0;
 			this.speed = highByte * 256 + lowByte;
 			this.SetControlText(this.label_225, string.Format(this.getString_0(107388722), this.speed));
 			this.SetControlText(this.label_278, string.Format(this.getString_0(107388722), this.speed));
 			byte firstVoltageRaw = (data.Length > 6) ? data[6] : (byte)0;
 			// A raw 64 gives 64 * 5 / 256 = 1.25.
-			this.double_2 = (double)firstVoltageRaw * 5.0 / 256.0;
+			this.double_2 = firstVoltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_177, string.Format(this.getString_0(107388673), this.double_2));
-			int voltageRaw = (data.Length > 7) ? ((int)data[7]) : 0;
-			double voltage = (double)voltageRaw * 5.0 / 256.0;
+			int voltageRaw = (data.Length > 7) ? data[7] : 0;
+			double voltage = voltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_216, string.Format(this.getString_0(107388707), voltage));
 			this.SetControlText(this.label_275, string.Format(this.getString_0(107388613), voltage));
-			int firstHalfRaw = (data.Length > 8) ? ((int)data[8]) : 0;
-			double firstHalf = (double)firstHalfRaw / 2.0;
+			int firstHalfRaw = (data.Length > 8) ? data[8] : 0;
+			double firstHalf = firstHalfRaw / 2.0;
 			this.SetControlText(this.label_178, string.Format(this.getString_0(107388741), firstHalf));
 			this.SetControlText(this.label_276, string.Format(this.getString_0(107388688), firstHalf));
-			int secondHalfRaw = (data.Length > 9) ? ((int)data[9]) : 0;
-			double secondHalf = (double)secondHalfRaw / 2.0;
+			int secondHalfRaw = (data.Length > 9) ? data[9] : 0;
+			double secondHalf = secondHalfRaw / 2.0;
 			this.SetControlText(this.label_217, string.Format(this.getString_0(107388741), secondHalf));
-			int secondVoltageRaw = (data.Length > 10) ? ((int)data[10]) : 0;
-			double secondVoltage = (double)secondVoltageRaw * 5.0 / 256.0;
+			int secondVoltageRaw = (data.Length > 10) ? data[10] : 0;
+			double secondVoltage = secondVoltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_222, string.Format(this.getString_0(107388673), secondVoltage));
-			int thirdVoltageRaw = (data.Length > 11) ? ((int)data[11]) : 0;
-			double thirdVoltage = (double)thirdVoltageRaw * 5.0 / 256.0;
+			int thirdVoltageRaw = (data.Length > 11) ? data[11] : 0;
+			double thirdVoltage = thirdVoltageRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_174, string.Format(this.getString_0(107388673), thirdVoltage));
-			int thirdHalfRaw = (data.Length > 12) ? ((int)data[12]) : 0;
-			double thirdHalf = (double)thirdHalfRaw / 2.0;
+			int thirdHalfRaw = (data.Length > 12) ? data[12] : 0;
+			double thirdHalf = thirdHalfRaw / 2.0;
 			this.SetControlText(this.label_223, string.Format(this.getString_0(107388741), thirdHalf));
-			int fourthHalfRaw = (data.Length > 13) ? ((int)data[13]) : 0;
-			double fourthHalf = (double)fourthHalfRaw / 2.0;
+			int fourthHalfRaw = (data.Length > 13) ? data[13] : 0;
+			double fourthHalf = fourthHalfRaw / 2.0;
 			this.SetControlText(this.label_175, string.Format(this.getString_0(107388741), fourthHalf));
 			// The temperature is at byte 16 and its sensor at byte 15, which is the reverse of the
 			// order they are read in.
 			byte temperatureRaw = (data.Length > 16) ? data[16] : (byte)0;
-			this.temperature = (double)((int)temperatureRaw - 40);
+			this.temperature = temperatureRaw - 40;
 			this.SetControlText(this.label_220, string.Format(this.getString_0(107388658), this.temperature));
 			this.SetControlText(this.label_284, string.Format(this.getString_0(107388688), this.temperature));
-			int sensorRaw = (data.Length > 15) ? ((int)data[15]) : 0;
-			double sensorVoltage = (double)sensorRaw * 5.0 / 256.0;
+			int sensorRaw = (data.Length > 15) ? data[15] : 0;
+			double sensorVoltage = sensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_219, string.Format(this.getString_0(107388673), sensorVoltage));
 			this.SetControlText(this.label_281, string.Format(this.getString_0(107388624), sensorVoltage));
-			int secondSensorRaw = (data.Length > 17) ? ((int)data[17]) : 0;
-			double secondSensorVoltage = (double)secondSensorRaw * 5.0 / 256.0;
+			int secondSensorRaw = (data.Length > 17) ? data[17] : 0;
+			double secondSensorVoltage = secondSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_198, string.Format(this.getString_0(107388673), secondSensorVoltage));
-			int secondTemperatureRaw = (data.Length > 18) ? ((int)data[18]) : 0;
-			double secondTemperature = (double)(secondTemperatureRaw - 40);
+			int secondTemperatureRaw = (data.Length > 18) ? data[18] : 0;
+			double secondTemperature = secondTemperatureRaw - 40;
 			this.SetControlText(this.label_199, string.Format(this.getString_0(107388658), secondTemperature));
-			int thirdSensorRaw = (data.Length > 19) ? ((int)data[19]) : 0;
-			double thirdSensorVoltage = (double)thirdSensorRaw * 5.0 / 256.0;
+			int thirdSensorRaw = (data.Length > 19) ? data[19] : 0;
+			double thirdSensorVoltage = thirdSensorRaw * 5.0 / 256.0;
 			this.SetControlText(this.label_204, string.Format(this.getString_0(107388688), thirdSensorVoltage));
-			int plainRaw = (data.Length > 20) ? ((int)data[20]) : 0;
-			double plainValue = (double)plainRaw;
+			int plainRaw = (data.Length > 20) ? data[20] : 0;
+			double plainValue = plainRaw;
 			this.SetControlText(this.label_205, string.Format(this.getString_0(107388748), plainValue));
 			byte tenthRaw = (data.Length > 23) ? data[23] : (byte)0;
-			this.double_3 = (double)tenthRaw / 10.0;
+			this.double_3 = tenthRaw / 10.0;
 			this.SetControlText(this.label_213, string.Format(this.getString_0(107388673), this.double_3));
 			this.SetControlText(this.label_283, string.Format(this.getString_0(107388624), this.double_3));
 			// Only byte 25 is divided by 200, so the result stays between 0 and 1.275. A raw 200
 			// gives 1.0.
-			int scaledRaw = (data.Length > 25) ? ((int)data[25]) : 0;
-			double scaled = (double)scaledRaw / 200.0;
+			int scaledRaw = (data.Length > 25) ? data[25] : 0;
+			double scaled = scaledRaw / 200.0;
 			this.SetControlText(this.label_208, string.Format(this.getString_0(107388748), scaled));
 			this.SetControlText(this.label_280, string.Format(this.getString_0(107388748), scaled));
-			int advanceHigh = (data.Length > 26) ? ((int)data[26]) : 0;
-			int advanceLow = (data.Length > 27) ? ((int)data[27]) : 0;
+			int advanceHigh = (data.Length > 26) ? data[26] : 0;
+			int advanceLow = (data.Length > 27) ? data[27] : 0;
 			// Bytes 26 and 27 are read big-endian as a 16-bit value, and then 64 is subtracted.
 			// For example, 0x00 and 0x50 give 80 - 64 = 16, and the range is -64 to 65471.
-			ushort advanceRaw = (ushort)(advanceHigh * 256 + advanceLow);
-			this.advance = (double)advanceRaw - 64.0;
+			this.advance = advanceHigh * 256 + advanceLow - 64.0;
 			this.SetControlText(this.label_211, string.Format(this.getString_0(107388688), this.advance));
 			this.SetControlText(this.label_277, string.Format(this.getString_0(107388688), this.advance));
 			// Byte 24 is shown unscaled.
-			double counter = (double)((data.Length > 24) ? ((int)data[24]) : 0);
+			double counter = (data.Length > 24) ? data[24] : 0;
 			this.SetControlText(this.label_202, string.Format(this.getString_0(107388722), counter));
 		}
 
@@ -606,8 +604,7 @@ namespace ns0
 		private void button_2_Click(object sender, EventArgs e)
 		{
 			// If polling never started, the field is null and this button does nothing.
-			bool running = this.polling != null;
-			if (running)
+			if (this.polling != null)
 			{
 				this.polling.Cancel();
 			}
@@ -616,8 +613,7 @@ namespace ns0
 		private void button_4_Click(object sender, EventArgs e)
 		{
 			this.panel_97.Visible = false;
-			bool running = this.polling != null;
-			if (running)
+			if (this.polling != null)
 			{
 				this.polling.Cancel();
 			}
@@ -635,8 +631,7 @@ namespace ns0
 
 		private void button_3_Click(object sender, EventArgs e)
 		{
-			bool running = this.polling != null;
-			if (running)
+			if (this.polling != null)
 			{
 				this.polling.Cancel();
 			}
@@ -669,8 +664,7 @@ namespace ns0
 		{
 			// The component container is released only on an explicit dispose and not from a
 			// finalizer, and base.Dispose runs in both cases.
-			bool release = disposing && this.components != null;
-			if (release)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

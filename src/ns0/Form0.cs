@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ns0;
 using ns2;
 using System.IO;
 using System.Threading;
@@ -563,7 +562,7 @@ namespace ns0
         {
             // This frame uses the same layout. 0x72+0x05+0x00+0xF0 = 0x167, and adding 0x99 gives
             // 0x200, which is zero mod 256.
-            byte[] request = new byte[5] { 0x72, 0x05, 0x00, (byte)240, 0x99 };
+            byte[] request = new byte[5] { 0x72, 0x05, 0x00, 0xF0, 0x99 };
             byte[] reply = new byte[256];
             uint length = 0u;
             SendFrame(request, request.Length, ref reply, ref length, 0);
